@@ -1,0 +1,253 @@
+using System;
+using System.Linq;
+using System.Runtime.InteropServices;
+
+namespace Obbemex.BelveTia
+{
+    //=================================================================
+    /// <summary>
+    /// FaceCoderResult contains the data resulting from Enrol (used in v4.5 and previous versions)
+    /// </summary>
+    public class FaceCoderResult : IFaceCoderResult
+    {
+        /// <summary>
+        /// The template array is held by reference, so changes made by the caller through it are
+        /// visible here.
+        /// </summary>
+        private byte[] _Template;
+        private System.Int16 _Quality;
+
+        /// <summary>
+        /// The quality is stored as given; the 0-100 range stated below is not checked here.
+        /// </summary>
+        public FaceCoderResult(byte[] t, System.Int16 q)
+        {
+            _Template = t;
+            _Quality = q;
+        }
+
+        /// <summary>
+        /// Template itself for the face extracted from the given picture.
+        /// </summary>
+        public virtual byte[] Template { get { return _Template; } }
+
+        /// <summary>
+        /// Average quality score. The sum of the quality scores divided by the
+        /// number of time it took to compute this score. 
+        /// The value range is 0-100 but the value should not be used as is, this
+        /// information (intrinsic quality value) is meaningless for an end-user
+        /// and out of context.
+        /// </summary>
+        public virtual System.Int16 Quality { get { return _Quality; } }
+    }
+
+    //=================================================================
+    /// <summary>
+    /// FaceCoderResult contains the data resulting from ExtractForMatch (used in v5.0)
+    /// </summary>
+    public class FaceExtractForMatchResult : IFaceExtractForMatchResult
+    {
+        private byte[] _Template;
+        private System.Int16 _Quality;
+
+        /// <summary>
+        /// The template and quality are kept without validation, in the same layout as
+        /// FaceCoderResult.
+        /// </summary>
+        public FaceExtractForMatchResult(byte[] t, System.Int16 q)
+        {
+            _Template = t;
+            _Quality = q;
+        }
+
+        /// <summary>
+        /// Template itself for the face extracted from the given picture.
+        /// </summary>
+        public virtual byte[] Template { get { return _Template; } }
+
+        /// <summary>
+        /// Average quality score. The sum of the quality scores divided by the
+        /// number of time it took to compute this score. 
+        /// The value range is 0-100 but the value should not be used as is, this
+        /// information (intrinsic quality value) is meaningless for an end-user
+        /// and out of context.
+        /// </summary>
+		public virtual System.Int16 Quality { get { return _Quality; } }
+    }
+
+    //=================================================================
+    /// <summary>
+    /// FaceExtractForEnrollResult contains the data results from a ExtractForEnroll function call, which includes a Status and possibly a JPEG2000
+    /// representation of the face image.
+    /// </summary>
+    public class FaceExtractForEnrollResult : IFaceExtractForEnrollResult
+    {
+        /// <summary>
+        /// Status, template, quality and the optional image bytes from one enroll extraction; the
+        /// image may be absent when export is not active.
+        /// </summary>
+        private BelveTia.Status      _ResultStatus;
+        private byte[]                _Template;
+        private System.Int16          _Quality;
+        private byte[]                _JpgImg;
+
+        public FaceExtractForEnrollResult(BelveTia.Status s, byte[] t, System.Int16 q, byte[] j)
+        {
+            _ResultStatus = s;
+            _Template = t;
+            _Quality = q;
+            _JpgImg = j;
+        }
+
+        /// <summary>
+        /// Status giving information on the type of error if this result does not indicate a failure.
+        /// </summary>
+        public virtual BelveTia.Status     ResultStatus { get { return _ResultStatus; } }
+
+        /// <summary>
+        /// Template itself for the face extracted from the given picture.
+        /// </summary>
+        public virtual byte[]   Template { get { return _Template; } }
+
+        /// <summary>
+        /// Average quality score. The sum of the quality scores divided by the
+        /// number of time it took to compute this score.
+        /// The value range is 0-100 but the value should not always be used directly, this
+        /// information (intrinsic quality value) is meaningless for an end-user
+        /// and out of context, the Face_quality function should be used instead.
+        /// </summary>
+        public virtual System.Int16 Quality { get { return _Quality; } }
+
+        /// <summary>
+        /// Eventual extracted JPEG2000 image from the processed face.
+        /// </summary>
+        public virtual byte[] JpgImg { get { return _JpgImg; } }
+    }
+
+    //=================================================================
+    /// <summary>
+    /// FaceQuality contains the quality of a face.
+    /// </summary>
+    public class FaceQuality : IFaceQuality
+    {
+        /// <summary>
+        /// The eyes distance and the quality are stored without checks.
+        /// </summary>
+        double _EyesDistance;
+        System.Int16 _Quality;
+
+        public FaceQuality(double t, System.Int16 q)
+        {
+            _EyesDistance = t;
+            _Quality = q;
+        }
+
+        public virtual double EyesDistance { get { return _EyesDistance; } }
+        public virtual System.Int16 Quality { get { return _Quality; } }
+    }
+    
+    /// <summary>
+    /// Template extraction and verification engine for face.
+    /// </summary>
+    [Guid("8FC196AA-22F3-48D0-86BB-AD034965D5AB")]
+    [ClassInterface(ClassInterfaceType.None)]
+    [ComVisible(true)]
+    [ComDefaultInterface(typeof(IFaceCoder))]
+    public unsafe partial class FaceCoder : IFaceCoder, IDisposable
+    {
+        /// <summary>
+        /// Native coder handle; every member below passes it to NativeMethods and relies on it
+        /// staying valid until _close runs.
+        /// </summary>
+        private global::BelveTia.FaceCoder* _coder;
+
+        private void _dispose()
+        {
+            _close();
+        }
+
+        /// <summary>
+        /// If TemplateFormat is set, FaceCoder will only accept its corresponding template version.
+        /// Allows to check version compatibility between temlpate and FaceCoder.
+        /// By default, latest FaceCoder template version is use to check.
+        /// </summary>
+        public virtual FaceTemplateFormat TemplateFormat
+        {
+            // KeepAlive holds this object until the native call returns, so the finalizer cannot
+            // release _coder while the call is still using it.
+            get
+            {
+                global::BelveTia.FaceTemplateFormat result = NativeMethods.FaceCoder_get_TemplateFormat(this._coder);
+                System.GC.KeepAlive(this);
+                return (FaceTemplateFormat)(result);
+            }
+            set
+            {
+                // The managed enum is cast straight to the native enum, so both must keep the same
+                // numeric values.
+                NativeMethods.FaceCoder_set_TemplateFormat(this._coder, (global::BelveTia.FaceTemplateFormat)(value));
+                System.GC.KeepAlive(this);
+            }
+        }
+
+        /// <summary>
+        /// Enroll function performs the quality control on the image and conversion into
+        /// a FaceTemplate in one single operation.
+        /// @param[in] image a pointer to a buffer containing the raw picture to analyse.
+        /// @param[in] width  width in pixels of the picture.
+        /// @param[in] height height in pixels of the picture.
+        /// @param[in] colorSpace color mode of the picture.
+        /// colorSpace of BelveTia::ColorSpace must be any value of the BelveTia::ColorSpace more the strip: ColorSpace_YUV420_1P
+        /// @param[in] resolutionDPI the recommanded value is 220.
+        /// @param[in] faceId will be stored in the final Template.
+        /// </summary>
+        [Obsolete("IFaceCoderResult^ FaceCoder.Enroll has been deprecated. Please use IFaceExtractForMatch^ FaceCoder.ExtractForMatch instead.")]
+        public virtual IFaceCoderResult Enroll(byte[] image, int width, int height, ColorSpace colorSpace, float resolutionDPI, byte faceId)
+        {
+            // Delegates to ExtractForMatch and repacks only the template and quality, so anything
+            // else in that result is dropped.
+            IFaceExtractForMatchResult r = this.ExtractForMatch(image, width, height, colorSpace, resolutionDPI, faceId);
+            return new FaceCoderResult(r.Template, r.Quality);
+        }
+
+        /// <summary>
+        /// Activate JPEG2000 face image export. This option is disabled by default.
+        /// @param[in] enable native Image export activation.
+        /// In order to extract the native JPEG2000 image from FaceDB you must check that image export is enabled by
+        /// using the BelveTia::FaceDB::IsNativeImageExportEnabled property, otherwise it is not possible to export the image.
+        /// </summary>
+        public virtual void ActivateImageExport([MarshalAs(UnmanagedType.U1)] bool enable)
+        {
+            // The bool is marshalled as a single byte to match the native signature.
+            NativeMethods.FaceCoder_ActivateImageExport(this._coder, enable);
+            System.GC.KeepAlive(this);
+        }
+        /// <summary>
+        /// Lets this method catch corrupted-state exceptions raised by native code during release.
+        /// </summary>
+        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            // Both branches call _dispose, so native release happens whether this runs from
+            // Dispose or from finalization.
+            if (disposing)
+            {
+                this._dispose();
+                return;
+            }
+
+            this._dispose();
+        }
+
+        /// <summary>
+        /// Release resources used by this instance.
+        /// </summary>
+        public void Dispose()
+        {
+            // Finalization is suppressed only after the release, so the native handle is not freed
+            // a second time.
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+}
