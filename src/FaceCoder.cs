@@ -156,7 +156,7 @@ namespace Obbemex.BelveTia
     public unsafe partial class FaceCoder : IFaceCoder, IDisposable
     {
         /// <summary>
-        /// Native coder handle; every member below passes it to NativeMethods and relies on it
+        /// Native coder handle; every member below passes it to the Module1 externs and relies on it
         /// staying valid until _close runs.
         /// </summary>
         private global::BelveTia.FaceCoder* _coder;
@@ -177,7 +177,7 @@ namespace Obbemex.BelveTia
             // release _coder while the call is still using it.
             get
             {
-                global::BelveTia.FaceTemplateFormat result = NativeMethods.FaceCoder_get_TemplateFormat(this._coder);
+                global::BelveTia.FaceTemplateFormat result = Module1.ajc(this._coder);
                 System.GC.KeepAlive(this);
                 return (FaceTemplateFormat)(result);
             }
@@ -185,7 +185,7 @@ namespace Obbemex.BelveTia
             {
                 // The managed enum is cast straight to the native enum, so both must keep the same
                 // numeric values.
-                NativeMethods.FaceCoder_set_TemplateFormat(this._coder, (global::BelveTia.FaceTemplateFormat)(value));
+                Module1.ajb(this._coder, (global::BelveTia.FaceTemplateFormat)(value));
                 System.GC.KeepAlive(this);
             }
         }
@@ -219,7 +219,7 @@ namespace Obbemex.BelveTia
         public virtual void ActivateImageExport([MarshalAs(UnmanagedType.U1)] bool enable)
         {
             // The bool is marshalled as a single byte to match the native signature.
-            NativeMethods.FaceCoder_ActivateImageExport(this._coder, enable);
+            Module1.aiz(this._coder, enable);
             System.GC.KeepAlive(this);
         }
         /// <summary>

@@ -5,7 +5,6 @@ using System.Runtime.ConstrainedExecution;
 using System.Runtime.InteropServices;
 using System.Security;
 using System.Threading;
-using Morpho.MorphoAcquisition;
 using Obbemex.BelveTia;
 using c;
 using std;
@@ -29,9 +28,9 @@ internal partial class Module1
     /// Runs the shared Blob setup on the image data in place and returns the same pointer, so calls
     /// can be chained.
     /// </summary>
-    internal unsafe static MorphoKit.Coder.ImageData* tq(MorphoKit.Coder.ImageData* self)
+    internal unsafe static BelveTia.Coder.ImageData* tq(BelveTia.Coder.ImageData* self)
     {
-        Module1.amy((MorphoKit.Blob*)self);
+        Module1.amy((BelveTia.Blob*)self);
 		return self;
     }
 
@@ -39,51 +38,51 @@ internal partial class Module1
     /// Teardown goes through the shared Blob routine, which relies on the image data starting with
     /// its Blob part.
     /// </summary>
-    internal unsafe static void tr(MorphoKit.Coder.ImageData* self)
+    internal unsafe static void tr(BelveTia.Coder.ImageData* self)
     {
-        Module1.amz((MorphoKit.Blob*)self);
+        Module1.amz((BelveTia.Blob*)self);
     }
 
-    internal unsafe static void tt(MorphoKit.ImageProperties* self)
+    internal unsafe static void tt(BelveTia.ImageProperties* self)
     {
-        Module1.amz((MorphoKit.Blob*)self);
+        Module1.amz((BelveTia.Blob*)self);
     }
 
     /// <summary>
     /// Same pattern as the image data: template data is set up as a Blob in place.
     /// </summary>
-    internal unsafe static MorphoKit.TemplateData* vg(MorphoKit.TemplateData* self)
+    internal unsafe static BelveTia.TemplateData* vg(BelveTia.TemplateData* self)
     {
-        Module1.amy((MorphoKit.Blob*)self);
+        Module1.amy((BelveTia.Blob*)self);
 		return self;
     }
 
-    internal unsafe static void vh(MorphoKit.TemplateData* self)
+    internal unsafe static void vh(BelveTia.TemplateData* self)
     {
-        Module1.amz((MorphoKit.Blob*)self);
+        Module1.amz((BelveTia.Blob*)self);
     }
 
-    internal unsafe static MorphoKit.FingerImage* vi(MorphoKit.FingerImage* self)
+    internal unsafe static BelveTia.FingerImage* vi(BelveTia.FingerImage* self)
     {
-        Module1.amy((MorphoKit.Blob*)self);
+        Module1.amy((BelveTia.Blob*)self);
 		return self;
     }
 
-    internal unsafe static void vj(MorphoKit.FingerImage* self)
+    internal unsafe static void vj(BelveTia.FingerImage* self)
     {
-        Module1.amz((MorphoKit.Blob*)self);
+        Module1.amz((BelveTia.Blob*)self);
     }
 
-    internal unsafe static void vk(MorphoKit.SlapAcquisitionDevice.DocumentData* self)
+    internal unsafe static void vk(BelveTia.SlapAcquisitionDevice.DocumentData* self)
     {
-        Module1.amz((MorphoKit.Blob*)self);
+        Module1.amz((BelveTia.Blob*)self);
     }
 
     /// <summary>
     /// Destroys the manager and frees its storage only when bit 0 of flags is set; otherwise the
     /// caller still owns the memory. The 8 passed on must match the object's size.
     /// </summary>
-    internal unsafe static void* vp(MorphoKit.SlapAcquisitionManager* self, uint flags)
+    internal unsafe static void* vp(BelveTia.SlapAcquisitionManager* self, uint flags)
     {
         Module1.aoo(self);
         if ((flags & 1u) != 0u)
@@ -97,7 +96,7 @@ internal partial class Module1
     /// Same flag rule as the slap manager: bit 0 decides whether the 8-byte object is freed after
     /// its teardown.
     /// </summary>
-    internal unsafe static void* wg(MorphoKit.EnrollWorkflowManager* self, uint flags)
+    internal unsafe static void* wg(BelveTia.EnrollWorkflowManager* self, uint flags)
     {
         Module1.akl(self);
         if ((flags & 1u) != 0u)
@@ -107,42 +106,42 @@ internal partial class Module1
 		return (void*)self;
     }
 
-    internal unsafe static MorphoKit.BioImage* wp(MorphoKit.BioImage* self)
+    internal unsafe static BelveTia.BioImage* wp(BelveTia.BioImage* self)
     {
-        Module1.amy((MorphoKit.Blob*)self);
+        Module1.amy((BelveTia.Blob*)self);
 		return self;
     }
 
-    internal unsafe static void wq(MorphoKit.BioImage* self)
+    internal unsafe static void wq(BelveTia.BioImage* self)
     {
-        Module1.amz((MorphoKit.Blob*)self);
+        Module1.amz((BelveTia.Blob*)self);
     }
 
-    internal unsafe static MorphoKit.BioTemplate* wr(MorphoKit.BioTemplate* self)
+    internal unsafe static BelveTia.BioTemplate* wr(BelveTia.BioTemplate* self)
     {
-        Module1.amy((MorphoKit.Blob*)self);
+        Module1.amy((BelveTia.Blob*)self);
 		return self;
     }
 
-    internal unsafe static void ws(MorphoKit.BioTemplate* self)
+    internal unsafe static void ws(BelveTia.BioTemplate* self)
     {
-        Module1.amz((MorphoKit.Blob*)self);
+        Module1.amz((BelveTia.Blob*)self);
     }
 
-    internal unsafe static void wt(MorphoKit.ImageConverter.ImageData* self)
+    internal unsafe static void wt(BelveTia.ImageConverter.ImageData* self)
     {
-        Module1.amz((MorphoKit.Blob*)self);
+        Module1.amz((BelveTia.Blob*)self);
     }
 
-    internal unsafe static MorphoKit.Segmenter.ImageData* ww(MorphoKit.Segmenter.ImageData* self)
+    internal unsafe static BelveTia.Segmenter.ImageData* ww(BelveTia.Segmenter.ImageData* self)
     {
-        Module1.amy((MorphoKit.Blob*)self);
+        Module1.amy((BelveTia.Blob*)self);
 		return self;
     }
 
-    internal unsafe static void wx(MorphoKit.Segmenter.ImageData* self)
+    internal unsafe static void wx(BelveTia.Segmenter.ImageData* self)
     {
-        Module1.amz((MorphoKit.Blob*)self);
+        Module1.amz((BelveTia.Blob*)self);
     }
 
     /// <summary>
@@ -292,9 +291,9 @@ internal partial class Module1
     /// Element address equals the buffer pointer stored in the first 8 bytes plus 4 bytes per
     /// index; index 3 gives base + 12. No bounds check is made.
     /// </summary>
-    internal unsafe static MorphoKit.SlapAcquisitionDevice.FingerStatus* xo(std.aa* self, ulong _Pos)
+    internal unsafe static BelveTia.SlapAcquisitionDevice.FingerStatus* xo(std.aa* self, ulong _Pos)
     {
-        return (MorphoKit.SlapAcquisitionDevice.FingerStatus*)((long)(_Pos * 4ul) + *(long*)self);
+        return (BelveTia.SlapAcquisitionDevice.FingerStatus*)((long)(_Pos * 4ul) + *(long*)self);
     }
 
     internal unsafe static void xp(std.aa* self)
@@ -306,9 +305,9 @@ internal partial class Module1
     /// Same 4-byte stride as the finger status lookup; the index is not checked against the element
     /// count.
     /// </summary>
-    internal unsafe static MorphoKit.FingerPosition* xr(std.ac* self, ulong _Pos)
+    internal unsafe static BelveTia.FingerPosition* xr(std.ac* self, ulong _Pos)
     {
-        return (MorphoKit.FingerPosition*)((long)(_Pos * 4ul) + *(long*)self);
+        return (BelveTia.FingerPosition*)((long)(_Pos * 4ul) + *(long*)self);
     }
 
     internal unsafe static void xs(std.ac* self)
@@ -320,9 +319,9 @@ internal partial class Module1
     /// Finger images take 40 bytes each, so index 2 sits at base + 80. This stride must match the
     /// 40 passed to delete in aam.
     /// </summary>
-    internal unsafe static MorphoKit.FingerImage* xu(std.ae* self, ulong _Pos)
+    internal unsafe static BelveTia.FingerImage* xu(std.ae* self, ulong _Pos)
     {
-        return (MorphoKit.FingerImage*)((long)(_Pos * 40ul) + *(long*)self);
+        return (BelveTia.FingerImage*)((long)(_Pos * 40ul) + *(long*)self);
     }
 
     internal unsafe static void xv(std.ae* self)
@@ -373,46 +372,6 @@ internal partial class Module1
     internal unsafe static void yb(std.ah* self)
     {
         yq(self);
-    }
-
-    /// <summary>
-    /// Same handle slot layout, typed for the general acquisition device.
-    /// </summary>
-    [SecuritySafeCritical]
-    internal unsafe static IAcquisitionDevice yd(aj* self)
-    {
-        IntPtr handlePointer = new IntPtr(*(long*)self);
-        GCHandle handle = (GCHandle)handlePointer;
-        return (IAcquisitionDevice)handle.Target;
-    }
-
-    [DebuggerStepThrough]
-    [SecurityCritical]
-    internal unsafe static aj* ye(aj* self, IAcquisitionDevice target)
-    {
-        IntPtr handlePointer = new IntPtr(*(long*)self);
-        GCHandle handle = (GCHandle)handlePointer;
-        handle.Target = target;
-		return self;
-    }
-
-    [DebuggerStepThrough]
-    [SecurityCritical]
-    internal unsafe static void yf(aj* self)
-    {
-        IntPtr handlePointer = new IntPtr(*(long*)self);
-        GCHandle handle = (GCHandle)handlePointer;
-        handle.Free();
-        *(long*)self = 0L;
-    }
-
-    [DebuggerStepThrough]
-    [SecuritySafeCritical]
-    internal unsafe static aj* yg(aj* self)
-    {
-        IntPtr handlePointer = (IntPtr)GCHandle.Alloc(null);
-        *(long*)self = (long)handlePointer.ToPointer();
-        return self;
     }
 
     internal unsafe static void yh(std.ak* self)
@@ -475,12 +434,12 @@ internal partial class Module1
         return _Val;
     }
 
-    internal unsafe static MorphoKit.FingerImage* aak(MorphoKit.FingerImage* _Ptr)
+    internal unsafe static BelveTia.FingerImage* aak(BelveTia.FingerImage* _Ptr)
     {
         return _Ptr;
     }
 
-    internal unsafe static MorphoKit.Blob* aal(MorphoKit.Blob* _Ptr)
+    internal unsafe static BelveTia.Blob* aal(BelveTia.Blob* _Ptr)
     {
         return _Ptr;
     }
@@ -489,9 +448,9 @@ internal partial class Module1
     /// Scalar deleting form: always runs the Blob teardown, and frees the 40-byte block only when
     /// bit 0 of flags is set.
     /// </summary>
-    internal unsafe static void* aam(MorphoKit.FingerImage* self, uint flags)
+    internal unsafe static void* aam(BelveTia.FingerImage* self, uint flags)
     {
-        Module1.amz((MorphoKit.Blob*)self);
+        Module1.amz((BelveTia.Blob*)self);
         if ((flags & 1u) != 0u)
         {
             Module1.delete((void*)self, 40uL);
@@ -504,145 +463,29 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal unsafe static MorphoKit.SlapAcquisitionDevice.FingerStatus* aao(MorphoKit.SlapAcquisitionDevice.FingerStatus* _Ptr)
+    internal unsafe static BelveTia.SlapAcquisitionDevice.FingerStatus* aao(BelveTia.SlapAcquisitionDevice.FingerStatus* _Ptr)
     {
         return _Ptr;
     }
 
-    internal unsafe static MorphoKit.FingerPosition* aap(MorphoKit.FingerPosition* _Ptr)
+    internal unsafe static BelveTia.FingerPosition* aap(BelveTia.FingerPosition* _Ptr)
     {
         return _Ptr;
     }
 
-    internal unsafe static MorphoKit.SlapAcquisitionDeviceAdvancedInfo* aaq(MorphoKit.SlapAcquisitionDeviceAdvancedInfo* _Ptr)
+    internal unsafe static BelveTia.SlapAcquisitionDeviceAdvancedInfo* aaq(BelveTia.SlapAcquisitionDeviceAdvancedInfo* _Ptr)
     {
         return _Ptr;
     }
 
-    internal unsafe static MorphoKit.SlapAcquisitionDeviceInfo* aar(MorphoKit.SlapAcquisitionDeviceInfo* _Ptr)
+    internal unsafe static BelveTia.SlapAcquisitionDeviceInfo* aar(BelveTia.SlapAcquisitionDeviceInfo* _Ptr)
     {
         return _Ptr;
     }
 
-    internal unsafe static MorphoKit.AcquisitionDeviceInfo* aas(MorphoKit.AcquisitionDeviceInfo* _Ptr)
+    internal unsafe static BelveTia.AcquisitionDeviceInfo* aas(BelveTia.AcquisitionDeviceInfo* _Ptr)
     {
         return _Ptr;
-    }
-
-    /// <summary>
-    /// Translates a toolkit acquisition status into the library's ErrorCodes. Several toolkit
-    /// values share one code, and any value not listed falls to 14.
-    /// </summary>
-    internal static ErrorCodes aat(AcquisitionError i_e_AcquisitionError)
-    {
-        ErrorCodes r_enu_ErrorCode;
-        // Handled before the switch, so this warning is never caught by the catch-all default.
-        if (i_e_AcquisitionError == AcquisitionError.WARNING_BAD_QUALITY_ACCEPTED)
-        {
-            r_enu_ErrorCode = (ErrorCodes)20;
-        }
-        else
-        {
-            switch ((int)i_e_AcquisitionError)
-            {
-                // Zero passes through as zero. Among the listed values only 7 is positive, and it
-                // maps to 17.
-                case 0:
-                    r_enu_ErrorCode = (ErrorCodes)0;
-                    break;
-                case -42:
-                    r_enu_ErrorCode = (ErrorCodes)1;
-                    break;
-                case -38:
-                case -5:
-                    r_enu_ErrorCode = (ErrorCodes)3;
-                    break;
-                case -48:
-                case -34:
-                case -7:
-                case -4:
-                case -3:
-                case -2:
-                    r_enu_ErrorCode = (ErrorCodes)5;
-                    break;
-                case -19:
-                    r_enu_ErrorCode = (ErrorCodes)6;
-                    break;
-                case -27:
-                case -25:
-                case -17:
-                    r_enu_ErrorCode = (ErrorCodes)10;
-                    break;
-                case -26:
-                    r_enu_ErrorCode = (ErrorCodes)12;
-                    break;
-                case -47:
-                case -46:
-                case -41:
-                case -37:
-                case -22:
-                case -9:
-                case -6:
-                case -1:
-                    r_enu_ErrorCode = (ErrorCodes)13;
-                    break;
-                case -8:
-                    r_enu_ErrorCode = (ErrorCodes)16;
-                    break;
-                case 7:
-                    r_enu_ErrorCode = (ErrorCodes)17;
-                    break;
-                case -18:
-                    r_enu_ErrorCode = (ErrorCodes)19;
-                    break;
-                // Codes this switch does not know, including new ones the toolkit may add, end up
-                // here rather than throwing.
-                default:
-                    r_enu_ErrorCode = (ErrorCodes)14;
-                    break;
-            }
-        }
-		return r_enu_ErrorCode;
-    }
-
-    /// <summary>
-    /// Same handle slot layout, typed for the slap component device.
-    /// </summary>
-    [SecuritySafeCritical]
-    internal unsafe static SlapAcquisitionComponentDevice abg(df* self)
-    {
-        IntPtr handlePointer = new IntPtr(*(long*)self);
-        GCHandle handle = (GCHandle)handlePointer;
-        return (SlapAcquisitionComponentDevice)handle.Target;
-    }
-
-    [DebuggerStepThrough]
-    [SecurityCritical]
-    internal unsafe static df* abh(df* self, SlapAcquisitionComponentDevice target)
-    {
-        IntPtr handlePointer = new IntPtr(*(long*)self);
-        GCHandle handle = (GCHandle)handlePointer;
-        handle.Target = target;
-		return self;
-    }
-
-    [DebuggerStepThrough]
-    [SecurityCritical]
-    internal unsafe static void abi(df* self)
-    {
-        IntPtr handlePointer = new IntPtr(*(long*)self);
-        GCHandle handle = (GCHandle)handlePointer;
-        handle.Free();
-        *(long*)self = 0L;
-    }
-
-    [DebuggerStepThrough]
-    [SecuritySafeCritical]
-    internal unsafe static df* abj(df* self)
-    {
-        IntPtr handlePointer = (IntPtr)GCHandle.Alloc(null);
-        *(long*)self = (long)handlePointer.ToPointer();
-        return self;
     }
 
     /// <summary>
@@ -965,7 +808,7 @@ internal partial class Module1
     internal unsafe static void acy(object value)
     {
         // Clears tg before acz stores the new value.
-        tg = 0;
+        tg = null;
         acz(value);
     }
 

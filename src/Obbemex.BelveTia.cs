@@ -67,8 +67,8 @@ namespace Obbemex.BelveTia
         /// Owned native object; null after disposal. Every native accessor below passes it
         /// unchecked, so they must not be called once it is null.
         /// </summary>
-        private unsafe global::MorphoKit.SlapAcquisitionDevice* _device;
-        private global::MorphoKit.DeviceCommercialName _deviceCommercialName;
+        private unsafe global::BelveTia.SlapAcquisitionDevice* _device;
+        private global::BelveTia.DeviceCommercialName _deviceCommercialName;
         private int _liveImageWidth;
         private int _liveImageHeight;
         private int _MTOP_liveImageWidth;
@@ -79,13 +79,13 @@ namespace Obbemex.BelveTia
         /// </summary>
         private unsafe void __dtor()
         {
-            global::MorphoKit.SlapAcquisitionDevice* dev;
+            global::BelveTia.SlapAcquisitionDevice* dev;
             dev = _device;
             if (dev != null)
             {
                 // Shutdown must precede the delete so the native device stops before its memory is
                 // released.
-                Module1.SlapAcquisitionDevice_shutdown(dev);
+                Module1.aou(dev);
                 Module1.delete((void*)dev, 8ul);
                 _device = null;
             }
@@ -147,7 +147,7 @@ namespace Obbemex.BelveTia
                     System.Int32 result;
                     // Reads straight from the native device on each call; nothing is cached on the
                     // managed side.
-                    result = Module1.SlapAcquisitionDevice_getTimeOut(_device);
+                    result = Module1.apd(_device);
                     // Without this, the GC could finalize the wrapper and free _device while the
                     // native call is still using it. The same pattern follows every native call in
                     // this class.
@@ -160,7 +160,7 @@ namespace Obbemex.BelveTia
             {
                 unsafe
                 {
-                    Module1.SlapAcquisitionDevice_setTimeOut(_device, value);
+                    Module1.ape(_device, value);
                     GC.KeepAlive(this);
                 }
             }
@@ -172,8 +172,8 @@ namespace Obbemex.BelveTia
             {
                 unsafe
                 {
-                    global::MorphoKit.TemplateFormat result;
-                    result = Module1.SlapAcquisitionDevice_getTemplateFormat(_device);
+                    global::BelveTia.TemplateFormat result;
+                    result = Module1.apb(_device);
                     GC.KeepAlive(this);
                     // Cast by numeric value, so the managed and native TemplateFormat enums must
                     // keep matching values.
@@ -187,7 +187,7 @@ namespace Obbemex.BelveTia
                 {
                     // Any integer cast into the enum is forwarded unchecked; validation, if any,
                     // happens natively.
-                    Module1.SlapAcquisitionDevice_setTemplateFormat(_device, (global::MorphoKit.TemplateFormat)value);
+                    Module1.apc(_device, (global::BelveTia.TemplateFormat)value);
                     GC.KeepAlive(this);
                 }
             }
@@ -202,8 +202,8 @@ namespace Obbemex.BelveTia
             {
                 unsafe
                 {
-                    global::MorphoKit.SlapAcquisitionDevice.EnrolmentMode result;
-                    result = Module1.SlapAcquisitionDevice_getEnrolmentMode(_device);
+                    global::BelveTia.SlapAcquisitionDevice.EnrolmentMode result;
+                    result = Module1.api(_device);
                     GC.KeepAlive(this);
                     return (EnrolmentMode)result;
                 }
@@ -216,8 +216,8 @@ namespace Obbemex.BelveTia
             {
                 unsafe
                 {
-                    global::MorphoKit.SlapAcquisitionDevice.CaptureMode result;
-                    result = Module1.SlapAcquisitionDevice_getCaptureMode(_device);
+                    global::BelveTia.SlapAcquisitionDevice.CaptureMode result;
+                    result = Module1.apk(_device);
                     GC.KeepAlive(this);
                     return (CaptureMode)result;
                 }
@@ -227,7 +227,7 @@ namespace Obbemex.BelveTia
             {
                 unsafe
                 {
-                    Module1.SlapAcquisitionDevice_setCaptureMode(_device, (global::MorphoKit.SlapAcquisitionDevice.CaptureMode)value);
+                    Module1.apj(_device, (global::BelveTia.SlapAcquisitionDevice.CaptureMode)value);
                     GC.KeepAlive(this);
                 }
             }
@@ -239,8 +239,8 @@ namespace Obbemex.BelveTia
             {
                 unsafe
                 {
-                    global::MorphoKit.FingerType result;
-                    result = Module1.SlapAcquisitionDevice_getCaptureType(_device);
+                    global::BelveTia.FingerType result;
+                    result = Module1.apm(_device);
                     GC.KeepAlive(this);
                     return (FingerType)result;
                 }
@@ -250,7 +250,7 @@ namespace Obbemex.BelveTia
             {
                 unsafe
                 {
-                    Module1.SlapAcquisitionDevice_setCaptureType(_device, (global::MorphoKit.FingerType)value);
+                    Module1.apl(_device, (global::BelveTia.FingerType)value);
                     GC.KeepAlive(this);
                 }
             }
@@ -293,8 +293,8 @@ namespace Obbemex.BelveTia
         {
             unsafe
             {
-                global::MorphoKit.FFDMode mode;
-                mode = Module1.SlapAcquisitionDevice_getFakeFingerMode(_device);
+                global::BelveTia.FFDMode mode;
+                mode = Module1.apf(_device);
                 GC.KeepAlive(this);
                 return (FFDMode)mode;
             }
@@ -304,7 +304,7 @@ namespace Obbemex.BelveTia
         {
             unsafe
             {
-                Module1.SlapAcquisitionDevice_setFakeFingerMode(_device, (global::MorphoKit.FFDMode)mode);
+                Module1.apg(_device, (global::BelveTia.FFDMode)mode);
                 GC.KeepAlive(this);
             }
         }
@@ -404,7 +404,7 @@ namespace Obbemex.BelveTia
             unsafe
             {
                 System.Int32 score;
-                score = Module1.SlapAcquisitionDevice_GetLastMatchingScore(_device);
+                score = Module1.aqa(_device);
                 GC.KeepAlive(this);
                 return score;
             }
@@ -457,7 +457,7 @@ namespace Obbemex.BelveTia
         /// <summary>
         /// Owned native manager pointer, released by __dtor.
         /// </summary>
-        private unsafe global::MorphoKit.SlapAcquisitionManager* _device;
+        private unsafe global::BelveTia.SlapAcquisitionManager* _device;
 
         /// <summary>
         /// Native handler through which device plug and unplug notifications are expected to reach

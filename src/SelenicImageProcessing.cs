@@ -80,6 +80,22 @@ namespace Obbemex.BelveTia
 			GC.KeepAlive(this);
 		}
 
+		[return: MarshalAs(UnmanagedType.U1)]
+		public virtual unsafe bool CheckLicense(string licenseName)
+		{
+			IntPtr name = Marshal.StringToHGlobalAnsi(licenseName);
+			try
+			{
+				bool result = Module1.ame(this._mpLic, (sbyte*)name.ToPointer());
+				GC.KeepAlive(this);
+				return result;
+			}
+			finally
+			{
+				Marshal.FreeHGlobal(name);
+			}
+		}
+
 		private unsafe void Destruct()
 		{
 			Module1.delete(this._mpLic, 1uL);

@@ -1,6 +1,5 @@
 using System.Runtime.InteropServices;
 using System.Security.Permissions;
-using Morpho.MorphoAcquisition;
 
 namespace Obbemex.BelveTia
 {

@@ -15,16 +15,16 @@ namespace Obbemex.BelveTia
         /// whether to throw it. The switch runs on the int value so any status number, even one
         /// outside the named values, reaches the default branch.
         /// </summary>
-        public unsafe static BelveTia.BelveTiaException Convert(global::BelveTia.AcquisitionStatus status)
+        public unsafe static BelveTia.MorphoKitException Convert(global::BelveTia.AcquisitionStatus status)
         {
             switch ((int)status)
             {
                 // The message talks about a moist finger or a wet device, although the status name
                 // is about consumable expiration; the code is passed on unchanged.
                 case (int)global::BelveTia.AcquisitionStatus.SyConsumableExpiration:
-                    return new BelveTiaException("The acquired finger can be too moist or the acquisition device is wet.", (int)global::BelveTia.AcquisitionStatus.SyConsumableExpiration);
+                    return new MorphoKitException("The acquired finger can be too moist or the acquisition device is wet.", (int)global::BelveTia.AcquisitionStatus.SyConsumableExpiration);
                 case (int)global::BelveTia.AcquisitionStatus.SySystemError:
-                    return new BelveTiaException("The acquisition device had detected an error.", (int)global::BelveTia.AcquisitionStatus.SySystemError);
+                    return new MorphoKitException("The acquisition device had detected an error.", (int)global::BelveTia.AcquisitionStatus.SySystemError);
                 case (int)global::BelveTia.AcquisitionStatus.SyCancelRequestFailed:
                 case (int)global::BelveTia.AcquisitionStatus.SyUnavailableAction:
                 case (int)global::BelveTia.AcquisitionStatus.SyImagePacketError:
@@ -50,33 +50,33 @@ namespace Obbemex.BelveTia
                 case (int)global::BelveTia.AcquisitionStatus.FshFakeFingerSuspected:
                     // Every status in this group loses its own code and reports AcqFailed, so
                     // callers cannot tell these causes apart by error code.
-                    return new BelveTiaException("The acquisition failed due to an internal error.", (int)global::BelveTia.AcquisitionStatus.AcqFailed);
+                    return new MorphoKitException("The acquisition failed due to an internal error.", (int)global::BelveTia.AcquisitionStatus.AcqFailed);
                 case (int)global::BelveTia.AcquisitionStatus.SyFingerInPlaceAtStart:
                     // This case returns the literal code -30 instead of a status value, unlike the
                     // cases around it.
-                    return new BelveTiaException("Acquisition had been aborted by device because fingers were detected in the first frame of capture. Fingers must be removed.", -30);
+                    return new MorphoKitException("Acquisition had been aborted by device because fingers were detected in the first frame of capture. Fingers must be removed.", -30);
                 case (int)global::BelveTia.AcquisitionStatus.SyDeviceElectricalGlitch:
-                    return new BelveTiaException("Electrical issue: please verify electrical environment and the ground connection of devices.", (int)global::BelveTia.AcquisitionStatus.SyDeviceElectricalGlitch);
+                    return new MorphoKitException("Electrical issue: please verify electrical environment and the ground connection of devices.", (int)global::BelveTia.AcquisitionStatus.SyDeviceElectricalGlitch);
                 case (int)global::BelveTia.AcquisitionStatus.SyFingerTooFast:
-                    return new BelveTiaException("The handprint rolled too fast.", (int)global::BelveTia.AcquisitionStatus.SyFingerTooFast);
+                    return new MorphoKitException("The handprint rolled too fast.", (int)global::BelveTia.AcquisitionStatus.SyFingerTooFast);
                 case (int)global::BelveTia.AcquisitionStatus.SyAbort:
-                    return new BelveTiaException("Acquisition had been Aborted", (int)global::BelveTia.AcquisitionStatus.SyAbort);
+                    return new MorphoKitException("Acquisition had been Aborted", (int)global::BelveTia.AcquisitionStatus.SyAbort);
                 case (int)global::BelveTia.AcquisitionStatus.SyCancelled:
-                    return new BelveTiaException("Acquisition had been cancelled by user", (int)global::BelveTia.AcquisitionStatus.SyCancelled);
+                    return new MorphoKitException("Acquisition had been cancelled by user", (int)global::BelveTia.AcquisitionStatus.SyCancelled);
                 case (int)global::BelveTia.AcquisitionStatus.SyTimeOut:
-                    return new BelveTiaException("The specified time was reached before the acquisition completes", (int)global::BelveTia.AcquisitionStatus.SyTimeOut);
+                    return new MorphoKitException("The specified time was reached before the acquisition completes", (int)global::BelveTia.AcquisitionStatus.SyTimeOut);
                 case (int)global::BelveTia.AcquisitionStatus.SyDeviceUnplugged:
-                    return new BelveTiaException("The device power supply unit is unplugged.", (int)global::BelveTia.AcquisitionStatus.SyDeviceUnplugged);
+                    return new MorphoKitException("The device power supply unit is unplugged.", (int)global::BelveTia.AcquisitionStatus.SyDeviceUnplugged);
                 case (int)global::BelveTia.AcquisitionStatus.SyDeviceOverheat:
-                    return new BelveTiaException("The device temperature is too high.", (int)global::BelveTia.AcquisitionStatus.SyDeviceOverheat);
+                    return new MorphoKitException("The device temperature is too high.", (int)global::BelveTia.AcquisitionStatus.SyDeviceOverheat);
                 case (int)global::BelveTia.AcquisitionStatus.SyDeviceTooHot:
-                    return new BelveTiaException("The device temperature is high.", (int)global::BelveTia.AcquisitionStatus.SyDeviceTooHot);
+                    return new MorphoKitException("The device temperature is high.", (int)global::BelveTia.AcquisitionStatus.SyDeviceTooHot);
                 case (int)global::BelveTia.AcquisitionStatus.SyVerifyFailed:
-                    return new BelveTiaException("The acquisition device had could not match all the acquired finger (when performing a three pose acquisition and for matching capable device only).", (int)global::BelveTia.AcquisitionStatus.SyVerifyFailed);
+                    return new MorphoKitException("The acquisition device had could not match all the acquired finger (when performing a three pose acquisition and for matching capable device only).", (int)global::BelveTia.AcquisitionStatus.SyVerifyFailed);
                 case (int)global::BelveTia.AcquisitionStatus.SyCdfChecksumError:
-                    return new BelveTiaException("The device glass is scrarched.", (int)global::BelveTia.AcquisitionStatus.SyCdfChecksumError);
+                    return new MorphoKitException("The device glass is scrarched.", (int)global::BelveTia.AcquisitionStatus.SyCdfChecksumError);
                 case (int)global::BelveTia.AcquisitionStatus.SyDirtyPlaten:
-                    return new BelveTiaException("The device is dirty.", (int)global::BelveTia.AcquisitionStatus.SyDirtyPlaten);
+                    return new MorphoKitException("The device is dirty.", (int)global::BelveTia.AcquisitionStatus.SyDirtyPlaten);
                 // These progress statuses leave the switch and fall through to the AcqFailed
                 // result after it.
                 case (int)global::BelveTia.AcquisitionStatus.EstimatedTimeFrame:
@@ -86,9 +86,9 @@ namespace Obbemex.BelveTia
                 default:
                     // Statuses not listed above are reported with the Unknown code, not with their
                     // own value.
-                    return new BelveTiaException("Unknown acquisition status", (int)global::BelveTia.AcquisitionStatus.Unknown);
+                    return new MorphoKitException("Unknown acquisition status", (int)global::BelveTia.AcquisitionStatus.Unknown);
             }
-            return new BelveTiaException("The acquisition failed due to an internal error.", (int)global::BelveTia.AcquisitionStatus.AcqFailed);
+            return new MorphoKitException("The acquisition failed due to an internal error.", (int)global::BelveTia.AcquisitionStatus.AcqFailed);
         }
 
         /// <summary>

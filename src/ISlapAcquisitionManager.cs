@@ -1,0 +1,15 @@
+using System.Runtime.InteropServices;
+
+namespace Obbemex.BelveTia
+{
+	/// <summary>
+	/// Lists the slap scanners and reports when one is plugged or unplugged.
+	/// </summary>
+	[ComVisible(true)]
+	public interface ISlapAcquisitionManager
+	{
+		event SlapDeviceEventHandler DeviceEvent;
+
+		void FireDeviceEvent(string deviceName, DeviceEventType eventType);
+	}
+}
