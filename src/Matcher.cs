@@ -1,32 +1,258 @@
 using System;
+using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 
 namespace Obbemex.BelveTia
 {
+	/// <summary>
+	/// Identification engine over the records inserted in a native Matcher.
+	/// </summary>
 	[ComVisible(true)]
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComDefaultInterface(typeof(IMatcher))]
 	public class Matcher : IMatcher, IDisposable
 	{
-		public virtual void Insert(Record record) { throw new NotImplementedException("issue 4"); }
-		public virtual void Delete(string recordId) { throw new NotImplementedException("issue 4"); }
-		public virtual Record Find(string recordId) { throw new NotImplementedException("issue 4"); }
-		public virtual void Clear() { throw new NotImplementedException("issue 4"); }
-		public virtual int NumberOfRecords() { throw new NotImplementedException("issue 4"); }
-		public virtual string[] GetRecordIds() { throw new NotImplementedException("issue 4"); }
+		/// <summary>
+		/// Owned native matcher; the scanner identifies against it directly.
+		/// </summary>
+		internal unsafe global::BelveTia.Matcher* _matcher;
+
+		public unsafe Matcher()
+		{
+			global::BelveTia.Matcher* matcher = (global::BelveTia.Matcher*)Module1.@new(8uL);
+			_matcher = Module1.aje(matcher);
+			GC.KeepAlive(this);
+		}
+
+		/// <summary>
+		/// A failed native status becomes an exception carrying that status.
+		/// </summary>
+		private static void Check(int status, string message)
+		{
+			if (status != 0)
+			{
+				throw new MorphoKitException(message, status);
+			}
+		}
+
+		public virtual unsafe void Insert(Record record)
+		{
+			int status = Module1.ajg(_matcher, record._record);
+			GC.KeepAlive(this);
+			GC.KeepAlive(record);
+			Check(status, "The record could not be inserted.");
+		}
+
+		public virtual unsafe void Delete(string recordId)
+		{
+			IntPtr id = Marshal.StringToHGlobalAnsi(recordId);
+			try
+			{
+				int status = Module1.ajh(_matcher, (sbyte*)id.ToPointer());
+				GC.KeepAlive(this);
+				Check(status, "The record could not be deleted.");
+			}
+			finally
+			{
+				Marshal.FreeHGlobal(id);
+			}
+		}
+
+		/// <summary>
+		/// Returns a copy of the record with this id, or null when the matcher holds none.
+		/// </summary>
+		public virtual unsafe Record Find(string recordId)
+		{
+			global::BelveTia.Record* record = (global::BelveTia.Record*)Module1.@new(8uL);
+			IntPtr id = Marshal.StringToHGlobalAnsi(recordId);
+			try
+			{
+				global::BelveTia.Record* found = Module1.ajk(_matcher, record, (sbyte*)id.ToPointer());
+				GC.KeepAlive(this);
+				if (found == null)
+				{
+					Module1.delete((void*)record, 8uL);
+					return null;
+				}
+				return new Record(found);
+			}
+			finally
+			{
+				Marshal.FreeHGlobal(id);
+			}
+		}
+
+		public virtual unsafe void Clear()
+		{
+			int status = Module1.aji(_matcher);
+			GC.KeepAlive(this);
+			Check(status, "The matcher could not be cleared.");
+		}
+
+		public virtual unsafe int NumberOfRecords()
+		{
+			int result = Module1.ajj(_matcher);
+			GC.KeepAlive(this);
+			return result;
+		}
+
+		public virtual unsafe string[] GetRecordIds()
+		{
+			a.cq ids;
+			int status = Module1.ajl(_matcher, &ids);
+			GC.KeepAlive(this);
+			Check(status, "The record ids could not be read.");
+			byte[] names = Tools.Convert(&ids.ids);
+			Module1.amz(&ids.ids);
+			string[] result = new string[ids.count];
+			for (int i = 0, start = 0; i < result.Length; i++)
+			{
+				int end = Array.IndexOf(names, (byte)0, start);
+				result[i] = System.Text.Encoding.Default.GetString(names, start, end - start);
+				start = end + 1;
+			}
+			return result;
+		}
+
 		[Obsolete("Candidate^ IMatcher.IdentifyRecord(Record^) has been deprecated. Please use Candidate2^ IMatcher.IdentifyRecord2(Record^) instead.")]
-		public virtual Candidate IdentifyRecord(Record record) { throw new NotImplementedException("issue 4"); }
-		public virtual Candidate2 IdentifyRecord2(Record record) { throw new NotImplementedException("issue 4"); }
+		public virtual unsafe Candidate IdentifyRecord(Record record)
+		{
+			global::BelveTia.Candidate candidate;
+			int status = Module1.ajm(_matcher, record._record, &candidate);
+			GC.KeepAlive(this);
+			GC.KeepAlive(record);
+			Check(status, "The record could not be identified.");
+			return new Candidate(new string(candidate.id), candidate.score);
+		}
+
+		public virtual unsafe Candidate2 IdentifyRecord2(Record record)
+		{
+			global::BelveTia.Candidate2 candidate;
+			int status = Module1.ajm(_matcher, record._record, &candidate);
+			GC.KeepAlive(this);
+			GC.KeepAlive(record);
+			Check(status, "The record could not be identified.");
+			return new Candidate2(new string(candidate.id), candidate.result);
+		}
+
 		[Obsolete("Candidate^ IMatcher.IdentifyTemplate(array<Byte> ^) has been deprecated. Please use Candidate2^ IMatcher.IdentifyTemplate2(array<Byte> ^) instead.")]
-		public virtual Candidate IdentifyTemplate(byte[] buffer) { throw new NotImplementedException("issue 4"); }
-		public virtual Candidate2 IdentifyTemplate2(byte[] buffer) { throw new NotImplementedException("issue 4"); }
+		public virtual unsafe Candidate IdentifyTemplate(byte[] buffer)
+		{
+			global::BelveTia.Blob blob;
+			global::BelveTia.Candidate candidate;
+			Tools.Convert(buffer, &blob);
+			int status = Module1.ajn(_matcher, &blob, &candidate);
+			GC.KeepAlive(this);
+			Module1.amz(&blob);
+			Check(status, "The template could not be identified.");
+			return new Candidate(new string(candidate.id), candidate.score);
+		}
+
+		public virtual unsafe Candidate2 IdentifyTemplate2(byte[] buffer)
+		{
+			global::BelveTia.Blob blob;
+			global::BelveTia.Candidate2 candidate;
+			Tools.Convert(buffer, &blob);
+			int status = Module1.ajn(_matcher, &blob, &candidate);
+			GC.KeepAlive(this);
+			Module1.amz(&blob);
+			Check(status, "The template could not be identified.");
+			return new Candidate2(new string(candidate.id), candidate.result);
+		}
+
 		[Obsolete("Candidate^ IMatcher.IdentifyIrisTemplate(array<Byte> ^) has been deprecated. Please use Candidate2^ IMatcher.IdentifyIrisTemplate2(array<Byte> ^) instead.")]
-		public virtual Candidate IdentifyIrisTemplate(byte[] buffer) { throw new NotImplementedException("issue 4"); }
-		public virtual Candidate2 IdentifyIrisTemplate2(byte[] buffer) { throw new NotImplementedException("issue 4"); }
-		public virtual Candidate2 IdentifyFaceTemplate(byte[] buffer) { throw new NotImplementedException("issue 4"); }
-		public virtual int GetLastMatchingScore() { throw new NotImplementedException("issue 4"); }
-		public virtual int GetLastMatchingRate() { throw new NotImplementedException("issue 4"); }
-		public virtual int MatchingThreshold { get { throw new NotImplementedException("issue 4"); } set { throw new NotImplementedException("issue 4"); } }
-		public void Dispose() { throw new NotImplementedException("issue 4"); }
+		public virtual unsafe Candidate IdentifyIrisTemplate(byte[] buffer)
+		{
+			global::BelveTia.Blob blob;
+			global::BelveTia.Candidate candidate;
+			Tools.Convert(buffer, &blob);
+			int status = Module1.ajs(_matcher, &blob, &candidate);
+			GC.KeepAlive(this);
+			Module1.amz(&blob);
+			Check(status, "The iris template could not be identified.");
+			return new Candidate(new string(candidate.id), candidate.score);
+		}
+
+		public virtual unsafe Candidate2 IdentifyIrisTemplate2(byte[] buffer)
+		{
+			global::BelveTia.Blob blob;
+			global::BelveTia.Candidate2 candidate;
+			Tools.Convert(buffer, &blob);
+			int status = Module1.ajs(_matcher, &blob, &candidate);
+			GC.KeepAlive(this);
+			Module1.amz(&blob);
+			Check(status, "The iris template could not be identified.");
+			return new Candidate2(new string(candidate.id), candidate.result);
+		}
+
+		public virtual unsafe Candidate2 IdentifyFaceTemplate(byte[] buffer)
+		{
+			global::BelveTia.Blob blob;
+			global::BelveTia.Candidate2 candidate;
+			Tools.Convert(buffer, &blob);
+			int status = Module1.ajt(_matcher, &blob, &candidate);
+			GC.KeepAlive(this);
+			Module1.amz(&blob);
+			Check(status, "The face template could not be identified.");
+			return new Candidate2(new string(candidate.id), candidate.result);
+		}
+
+		public virtual unsafe int GetLastMatchingScore()
+		{
+			int result = Module1.ajo(_matcher);
+			GC.KeepAlive(this);
+			return result;
+		}
+
+		public virtual unsafe int GetLastMatchingRate()
+		{
+			int result = Module1.ajp(_matcher);
+			GC.KeepAlive(this);
+			return result;
+		}
+
+		public virtual unsafe int MatchingThreshold
+		{
+			get
+			{
+				int result = Module1.ajq(_matcher);
+				GC.KeepAlive(this);
+				return result;
+			}
+			set
+			{
+				Module1.ajr(_matcher, value);
+				GC.KeepAlive(this);
+			}
+		}
+
+		private unsafe void __dtor()
+		{
+			global::BelveTia.Matcher* matcher = _matcher;
+			if (matcher != null)
+			{
+				Module1.ajf(matcher);
+				Module1.delete((void*)matcher, 8uL);
+				_matcher = null;
+			}
+			GC.KeepAlive(this);
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			this.__dtor();
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+
+		~Matcher()
+		{
+			Dispose(false);
+		}
 	}
 }

@@ -105,6 +105,19 @@ namespace Obbemex.BelveTia
         }
 
         /// <summary>
+        /// Constructs the native blob as a copy of the managed array; the caller releases it with
+        /// Module1.amz. A null array gives an empty blob.
+        /// </summary>
+        public unsafe static void Convert(byte[] buffer, global::BelveTia.Blob* blob)
+        {
+            Module1.amy(blob);
+            fixed (byte* data = buffer)
+            {
+                Module1.ane(blob, data, buffer == null ? 0u : (uint)buffer.Length);
+            }
+        }
+
+        /// <summary>
         /// Returns the same array as Convert; the byte[] cast always succeeds, so this never
         /// returns null for a valid blob.
         /// </summary>
