@@ -11,5 +11,10 @@ namespace Obbemex.BelveTia
 		event SlapDeviceEventHandler DeviceEvent;
 
 		void FireDeviceEvent(string deviceName, DeviceEventType eventType);
+
+		/// <summary>
+		/// The scanners present now; their names open them as SlapAcquisitionDevice.
+		/// </summary>
+		ISlapAcquisitionDeviceInfo[] EnumerateDevices();
 	}
 }

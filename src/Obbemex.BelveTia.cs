@@ -83,6 +83,8 @@ namespace Obbemex.BelveTia
             dev = _device;
             if (dev != null)
             {
+                // The handlers go first, so the native device never calls into freed ones.
+                ReleaseHandlers(dev);
                 // Shutdown must precede the delete so the native device stops before its memory is
                 // released.
                 Module1.aou(dev);
@@ -193,9 +195,6 @@ namespace Obbemex.BelveTia
             }
         }
 
-        /// <summary>
-        /// Read-only here: no setter is exposed for the enrolment mode.
-        /// </summary>
         public virtual EnrolmentMode EnrolmentMode
         {
             get
@@ -206,6 +205,15 @@ namespace Obbemex.BelveTia
                     result = Module1.api(_device);
                     GC.KeepAlive(this);
                     return (EnrolmentMode)result;
+                }
+            }
+
+            set
+            {
+                unsafe
+                {
+                    Module1.aph(_device, (global::BelveTia.SlapAcquisitionDevice.EnrolmentMode)value);
+                    GC.KeepAlive(this);
                 }
             }
         }
@@ -460,10 +468,78 @@ namespace Obbemex.BelveTia
         private unsafe global::BelveTia.SlapAcquisitionManager* _device;
 
         /// <summary>
-        /// Native handler through which device plug and unplug notifications are expected to reach
+        /// Native handler through which device plug and unplug notifications reach
         /// DeviceEvent.
         /// </summary>
         private unsafe UnmanagedSlapDeviceEventHandler* device_event_handler;
+
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        private unsafe delegate void DeviceEventCallback(UnmanagedSlapDeviceEventHandler* handler, sbyte* deviceName, int eventType);
+
+        /// <summary>
+        /// Static, so that the function pointer handed to the native handler stays valid.
+        /// </summary>
+        private static readonly unsafe DeviceEventCallback s_onDeviceEvent = OnDeviceEvent;
+
+        public unsafe SlapAcquisitionManager()
+        {
+            global::BelveTia.SlapAcquisitionManager* manager = (global::BelveTia.SlapAcquisitionManager*)Module1.@new(8uL);
+            _device = Module1.aon(manager);
+            UnmanagedSlapDeviceEventHandler* handler = (UnmanagedSlapDeviceEventHandler*)Module1.@new(16uL);
+            Module1.aed(&handler->handler);
+            handler->handler.onDeviceEvent = Marshal.GetFunctionPointerForDelegate(s_onDeviceEvent).ToPointer();
+            Module1.xl(Module1.xn(&handler->owner), this);
+            device_event_handler = handler;
+            Module1.aor(_device, &handler->handler);
+            GC.KeepAlive(this);
+        }
+
+        private static unsafe void OnDeviceEvent(UnmanagedSlapDeviceEventHandler* handler, sbyte* deviceName, int eventType)
+        {
+            Module1.xk(&handler->owner).FireDeviceEvent(new string(deviceName), (DeviceEventType)eventType);
+        }
+
+        /// <summary>
+        /// Lists the scanners present now; a scanner that came or went since the last listing is
+        /// also reported through DeviceEvent.
+        /// </summary>
+        public virtual unsafe ISlapAcquisitionDeviceInfo[] EnumerateDevices()
+        {
+            int count = Module1.aop(_device);
+            global::BelveTia.SlapAcquisitionDeviceInfo[] infos = new global::BelveTia.SlapAcquisitionDeviceInfo[count];
+            ISlapAcquisitionDeviceInfo[] result = new ISlapAcquisitionDeviceInfo[count];
+            fixed (global::BelveTia.SlapAcquisitionDeviceInfo* info = infos)
+            {
+                Module1.aoq(_device, info);
+                for (int i = 0; i < count; i++)
+                {
+                    result[i] = new SlapAcquisitionDeviceInfo(new string(info[i].deviceName), new string(info[i].serialNumber), new string(info[i].modelName));
+                }
+            }
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        /// <summary>
+        /// Unregisters and frees the device event handler, then destroys the native manager; a
+        /// second call does nothing.
+        /// </summary>
+        private unsafe void __dtor()
+        {
+            global::BelveTia.SlapAcquisitionManager* manager = _device;
+            if (manager != null)
+            {
+                Module1.aor(manager, null);
+                Module1.xm(&device_event_handler->owner);
+                Module1.aos(&device_event_handler->handler);
+                Module1.delete(device_event_handler, 16uL);
+                device_event_handler = null;
+                Module1.aoo(manager);
+                Module1.delete(manager, 8uL);
+                _device = null;
+            }
+            GC.KeepAlive(this);
+        }
 
         public virtual event SlapDeviceEventHandler DeviceEvent;
         [SpecialName]
@@ -507,6 +583,16 @@ namespace Obbemex.BelveTia
         {
             Dispose(false);
         }
+    }
+
+    /// <summary>
+    /// Native handler object through which the scanner reports plugged and unplugged devices: the
+    /// native handler, then the holder slot of the manager it reports to.
+    /// </summary>
+    internal struct UnmanagedSlapDeviceEventHandler
+    {
+        public global::BelveTia.SlapAcquisitionManager.SlapDeviceEventHandler handler;
+        public z owner;
     }
 }
 
