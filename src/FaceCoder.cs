@@ -161,6 +161,23 @@ namespace Obbemex.BelveTia
         /// </summary>
         private global::BelveTia.FaceCoder* _coder;
 
+        public FaceCoder()
+        {
+            global::BelveTia.FaceCoder* ptr = (global::BelveTia.FaceCoder*)Module1.@new(8uL);
+            this._coder = ptr != null ? Module1.aiw(ptr) : null;
+            System.GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// The native coder has no destructor: its 8 bytes are only deleted.
+        /// </summary>
+        private void _close()
+        {
+            Module1.delete(this._coder, 8uL);
+            this._coder = null;
+            System.GC.KeepAlive(this);
+        }
+
         private void _dispose()
         {
             _close();
@@ -211,6 +228,87 @@ namespace Obbemex.BelveTia
         }
 
         /// <summary>
+        /// Quality and eyes distance of a face template; a template this coder does not accept ends in
+        /// a MorphoKitException.
+        /// </summary>
+        public virtual IFaceQuality GetTemplateQuality(byte[] input)
+        {
+            global::BelveTia.Blob template;
+            Module1.amy(&template);
+            try
+            {
+                fixed (byte* data = input)
+                {
+                    Module1.ane(&template, data, (uint)input.Length);
+                }
+                short quality = 0;
+                double eyesDistance = 0;
+                int status = Module1.aja(this._coder, &template, &quality, &eyesDistance);
+                System.GC.KeepAlive(this);
+                if (status != 0)
+                    throw new MorphoKitException("The face template quality could not be read.", status);
+                return new FaceQuality(eyesDistance, quality);
+            }
+            finally
+            {
+                Module1.amz(&template);
+            }
+        }
+
+        /// <summary>
+        /// Extracts the template of a face to match; a failure ends in a MorphoKitException.
+        /// </summary>
+        public virtual IFaceExtractForMatchResult ExtractForMatch(byte[] image, int width, int height, ColorSpace colorSpace, float resolutionDPI, byte faceId)
+        {
+            global::BelveTia.Blob template;
+            Module1.amy(&template);
+            try
+            {
+                short quality = 0;
+                int status;
+                fixed (byte* pixels = image)
+                {
+                    status = Module1.aix(this._coder, pixels, (uint)width, (uint)height, (global::BelveTia.ColorSpace)colorSpace, resolutionDPI, faceId, &template, &quality);
+                }
+                System.GC.KeepAlive(this);
+                if (status != 0)
+                    throw new MorphoKitException("The face template could not be extracted.", status);
+                return new FaceExtractForMatchResult(Tools.Convert(&template), quality);
+            }
+            finally
+            {
+                Module1.amz(&template);
+            }
+        }
+
+        /// <summary>
+        /// Extracts the template of a face to enrol. The status is returned in the result, not thrown;
+        /// the face image is exported only while ActivateImageExport(true) is in force (empty otherwise).
+        /// </summary>
+        public virtual IFaceExtractForEnrollResult ExtractForEnroll(byte[] image, int width, int height, ColorSpace colorSpace, float resolutionDPI, byte faceId)
+        {
+            global::BelveTia.Blob template, face;
+            Module1.amy(&template);
+            Module1.amy(&face);
+            try
+            {
+                short quality = 0;
+                global::BelveTia.Status status;
+                fixed (byte* pixels = image)
+                {
+                    status = Module1.aiy(this._coder, pixels, (uint)width, (uint)height, (global::BelveTia.ColorSpace)colorSpace, resolutionDPI, faceId, &template, &quality, &face);
+                }
+                System.GC.KeepAlive(this);
+                return new FaceExtractForEnrollResult((BelveTia.Status)status, Tools.Convert(&template), quality, Tools.Convert(&face));
+            }
+            finally
+            {
+                Module1.amz(&face);
+                Module1.amz(&template);
+            }
+        }
+
+        /// <summary>
         /// Activate JPEG2000 face image export. This option is disabled by default.
         /// @param[in] enable native Image export activation.
         /// In order to extract the native JPEG2000 image from FaceDB you must check that image export is enabled by
@@ -221,6 +319,25 @@ namespace Obbemex.BelveTia
             // The bool is marshalled as a single byte to match the native signature.
             Module1.aiz(this._coder, enable);
             System.GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Quality check of a face image. The image is a square 8-bit grey image (ColorSpace.Y8): its
+        /// side is the square root of the buffer's length. The face is accepted when no warning is
+        /// raised.
+        /// </summary>
+        public virtual IFaceQualityResult AdvancedFaceQualityCheck(byte[] image)
+        {
+            uint side = (uint)Math.Sqrt(image.Length);
+            short bioQuality = 0, consolidatedQuality = 0;
+            int warning = 0;
+            fixed (byte* pixels = image)
+            {
+                Module1.ajd(this._coder, pixels, side, side, (global::BelveTia.ColorSpace)ColorSpace.Y8, 0f, &bioQuality, &consolidatedQuality, &warning);
+            }
+            System.GC.KeepAlive(this);
+            return new FaceQualityResult((FaceQualityWarning)warning, bioQuality, consolidatedQuality,
+                warning == 0 ? FaceQualityLevel.ACCEPTED : FaceQualityLevel.REJECTED);
         }
         /// <summary>
         /// Lets this method catch corrupted-state exceptions raised by native code during release.
