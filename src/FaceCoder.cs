@@ -234,13 +234,9 @@ namespace Obbemex.BelveTia
         public virtual IFaceQuality GetTemplateQuality(byte[] input)
         {
             global::BelveTia.Blob template;
-            Module1.amy(&template);
+            Tools.Convert(input, &template);
             try
             {
-                fixed (byte* data = input)
-                {
-                    Module1.ane(&template, data, (uint)input.Length);
-                }
                 short quality = 0;
                 double eyesDistance = 0;
                 int status = Module1.aja(this._coder, &template, &quality, &eyesDistance);

@@ -38,6 +38,22 @@ namespace Obbemex.BelveTia.Tests
         }
 
         [Fact]
+        public void SameImageIdentifiesThroughTheMatcherAndAnUnrelatedFaceDoesNot()
+        {
+            using (var coder = new FaceCoder())
+            using (var record = new Record { Id = "alice" })
+            using (var matcher = new Matcher())
+            {
+                record.AddFaceTemplate(new FaceTemplate { Id = 1, Buffer = Extract(coder, Face(6, 80)).Template });
+                matcher.Insert(record);
+                var same = matcher.IdentifyFaceTemplate(Extract(coder, Face(6, 80)).Template);
+                var other = matcher.IdentifyFaceTemplate(Extract(coder, Face(7, 80)).Template);
+                Assert.Equal("alice", same.Id);
+                Assert.Equal("", other.Id);
+            }
+        }
+
+        [Fact]
         public void GetTemplateQualityReadsBackTheQuality()
         {
             using (var coder = new FaceCoder())
