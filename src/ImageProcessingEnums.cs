@@ -2,10 +2,14 @@ using System.Runtime.InteropServices;
 
 namespace Obbemex.BelveTia
 {
+    /// <summary>
+    /// Size of the iris crop, width by height, cut from the centre of the image.
+    /// </summary>
     [ComVisible(true)]
     public enum IrisCropMode
     {
-        CENTERED = 0
+        CROP_640X480 = 0,
+        CROP_320X240 = 1
     }
 
     [ComVisible(true)]

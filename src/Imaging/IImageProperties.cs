@@ -8,5 +8,10 @@ namespace Obbemex.BelveTia.Imaging
 	[ComVisible(true)]
 	public interface IImageProperties
 	{
+		byte[] buffer { get; }
+		uint width { get; }
+		uint height { get; }
+		ColorSpace color { get; }
+		float resolution { get; }
 	}
 }
