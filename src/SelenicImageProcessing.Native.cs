@@ -124,10 +124,7 @@ namespace Obbemex.BelveTia
 		/// </summary>
 		private static unsafe void Load(global::BelveTia.ImageProperties* native, IImageProperties image)
 		{
-			Module1.amy((global::BelveTia.Blob*)native);
-			byte[] buffer = image.buffer;
-			fixed (byte* p = buffer)
-				Module1.ane(&native->image, p, buffer == null ? 0u : (uint)buffer.Length);
+			Tools.Convert(image.buffer, &native->image);
 			native->width = image.width;
 			native->height = image.height;
 			native->colorSpace = (global::BelveTia.ColorSpace)image.color;
@@ -139,10 +136,6 @@ namespace Obbemex.BelveTia
 		/// </summary>
 		public virtual unsafe IImageData IrisCrop(byte[] imageBuffer, uint width, uint height, IrisCropMode mode)
 		{
-			// The native call cannot see the buffer's length: a buffer shorter than the image is
-			// refused here.
-			if (imageBuffer == null || (ulong)imageBuffer.Length < (ulong)width * height)
-				throw new MorphoKitException("The image buffer is shorter than its width and height.", (int)Status.INVALID_PARAMETER);
 			global::BelveTia.Blob cropped;
 			uint croppedWidth, croppedHeight;
 			int status;

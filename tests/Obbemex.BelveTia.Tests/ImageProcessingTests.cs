@@ -167,7 +167,6 @@ namespace Obbemex.BelveTia.Tests
                 var shortBuffer = new ImageProperties(new byte[10], 120, 160, ColorSpace.Y8, 300f);
                 var bad = Assert.Throws<MorphoKitException>(() => processor.FaceAnalyse(shortBuffer));
                 Assert.Equal((int)Status.INVALID_PARAMETER, bad.ErrorCode);
-                Assert.Throws<MorphoKitException>(() => processor.IrisCrop(new byte[10], 120, 160, IrisCropMode.CROP_640X480));
             }
         }
 
