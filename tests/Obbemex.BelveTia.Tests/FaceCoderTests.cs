@@ -48,8 +48,9 @@ namespace Obbemex.BelveTia.Tests
                 matcher.Insert(record);
                 var same = matcher.IdentifyFaceTemplate(Extract(coder, Face(6, 80)).Template);
                 var other = matcher.IdentifyFaceTemplate(Extract(coder, Face(7, 80)).Template);
+                Assert.True(same.Result);
                 Assert.Equal("alice", same.Id);
-                Assert.Equal("", other.Id);
+                Assert.False(other.Result);
             }
         }
 
