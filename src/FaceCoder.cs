@@ -164,7 +164,7 @@ namespace Obbemex.BelveTia
         public FaceCoder()
         {
             global::BelveTia.FaceCoder* ptr = (global::BelveTia.FaceCoder*)Module1.@new(8uL);
-            this._coder = ptr != null ? Module1.aiw(ptr) : null;
+            this._coder = Module1.aiw(ptr);
             System.GC.KeepAlive(this);
         }
 
