@@ -1,4 +1,7 @@
+using System;
+using System.IO;
 using System.Linq;
+using System.Text;
 using Obbemex.BelveTia;
 using Xunit;
 
@@ -77,6 +80,76 @@ namespace Obbemex.BelveTia.Tests
                 Assert.Throws<MorphoKitException>(() => matcher.Delete("nobody"));
                 Assert.Null(matcher.Find("nobody"));
                 Assert.Throws<MorphoKitException>(() => matcher.IdentifyTemplate2(new byte[] { 1, 2, 3 }));
+            }
+        }
+    }
+
+    /// <summary>
+    /// Identification of finger templates enrolled on the stand-in scanner from random slaps.
+    /// </summary>
+    [Collection("BELVETIA_DEVICE_DIR")]
+    public class MatcherIdentifyTests : IDisposable
+    {
+        static readonly FingerPosition[] Four = { FingerPosition.LEFT_INDEX, FingerPosition.LEFT_MIDDLE, FingerPosition.LEFT_RING, FingerPosition.LEFT_LITTLE };
+        readonly string _dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        readonly Matcher _matcher = new Matcher();
+        readonly ITemplateData[][] _slaps = new ITemplateData[3][];
+
+        public MatcherIdentifyTests()
+        {
+            Directory.CreateDirectory(_dir);
+            for (int seed = 1; seed <= 3; seed++)
+            {
+                var pixels = new byte[256 * 64];
+                new Random(seed).NextBytes(pixels);
+                File.WriteAllBytes(Path.Combine(_dir, seed + ".pgm"), Encoding.ASCII.GetBytes("P5 256 64 255\n").Concat(pixels).ToArray());
+            }
+            Environment.SetEnvironmentVariable("BELVETIA_DEVICE_DIR", _dir);
+            using (var device = new SlapAcquisitionDevice("scanner", DeviceCommercialName.SLAP_SCANNER))
+                for (int i = 0; i < 3; i++)
+                    _slaps[i] = device.Enroll(EnrollQualityMode.STANDARD_QUALITY, Four, new FingerStatus[4]);
+            foreach (var id in new[] { "A", "B" })
+                using (var record = MatcherTests.NewRecord(id, _slaps[id == "A" ? 0 : 1].Select(t => t.Data).ToArray()))
+                    _matcher.Insert(record);
+        }
+
+        public void Dispose()
+        {
+            _matcher.Dispose();
+            Environment.SetEnvironmentVariable("BELVETIA_DEVICE_DIR", null);
+            Directory.Delete(_dir, true);
+        }
+
+        [Fact]
+        public void EnrolledTemplateIdentifiesItsRecordAndAnUnrelatedOneMatchesNone()
+        {
+            var found = _matcher.IdentifyTemplate2(_slaps[1][2].Data);
+            Assert.True(found.Result);
+            Assert.Equal("B", found.Id);
+            Assert.True(_matcher.GetLastMatchingScore() >= _matcher.MatchingThreshold);
+
+            using (var unrelated = MatcherTests.NewRecord("C", _slaps[2].Select(t => t.Data).ToArray()))
+                Assert.False(_matcher.IdentifyRecord2(unrelated).Result);
+        }
+
+        [Fact]
+        public void ThresholdAboveTheLastScoreTurnsTheMatchIntoNoMatch()
+        {
+            Assert.True(_matcher.IdentifyTemplate2(_slaps[0][0].Data).Result);
+            _matcher.MatchingThreshold = _matcher.GetLastMatchingScore() + 1;
+            Assert.False(_matcher.IdentifyTemplate2(_slaps[0][0].Data).Result);
+        }
+
+        [Fact]
+        public void ObsoleteCandidateFormsGiveTheSameIdWithItsScore()
+        {
+            using (var record = MatcherTests.NewRecord("probe", _slaps[0].Select(t => t.Data).ToArray()))
+            {
+                var byRecord = _matcher.IdentifyRecord(record);
+                Assert.Equal(new object[] { "A", _matcher.GetLastMatchingScore() }, new object[] { byRecord.Id, byRecord.Score });
+                var byTemplate = _matcher.IdentifyTemplate(_slaps[0][1].Data);
+                Assert.Equal(new object[] { "A", _matcher.GetLastMatchingScore() }, new object[] { byTemplate.Id, byTemplate.Score });
+                Assert.Equal(_matcher.IdentifyTemplate2(_slaps[0][1].Data).Id, byTemplate.Id);
             }
         }
     }
