@@ -154,7 +154,7 @@ namespace Obbemex.BelveTia
         /// a "PRESENT_HAND" status depending on the finger. This array must have the same size as fingerPositions.
         /// </param>
         /// <param name="fingerPositions">the enrolled fingers</param> 
-        /// <exception cref="BelveTiaException">if this method is called while an enrolment session is in progress.</exception>
+        /// <exception cref="MorphoKitException">if this method is called while an enrolment session is in progress.</exception>
         /// <returns>IFingerData array, same size as fingerPositions passed in</returns>
         IFingerData[] Enroll(EnrollQualityMode qualityMode, FingerStatus[] fingerStatus, FingerPosition[] fingerPositions);
 
@@ -169,7 +169,7 @@ namespace Obbemex.BelveTia
         /// a "PRESENT_HAND" status depending on the finger. This array must have the same size as fingerPositions.
         /// </param>
         /// <param name="fingerPositions">the enrolled fingers</param> 
-        /// <exception cref="BelveTiaException">if this method is called while an enrolment session is in progress.</exception>
+        /// <exception cref="MorphoKitException">if this method is called while an enrolment session is in progress.</exception>
         /// <returns>ITemplateData array, same size as fingerPositions passed in</returns>
         ITemplateData[] Enroll(EnrollQualityMode qualityMode, FingerPosition[] fingerPositions, FingerStatus[] fingerStatus);
 
