@@ -95,6 +95,7 @@ typedef struct {
 void bt_blob_set(Blob *blob, const void *data, uint32_t length);
 void bt_blob_free(Blob *blob);
 char *bt_strdup(const char *text);
+void bt_pnm_set(Blob *blob, const uint8_t *pixels, uint32_t width, uint32_t height, uint32_t channels);
 
 /* template.c */
 uint8_t bt_quality(const uint8_t *pixels, uint32_t width, uint32_t height, uint32_t stride);

@@ -6,7 +6,6 @@
  * JPEG 2000: the exported face image is an 8-bit binary PGM (P5) of the same grey levels.
  */
 #include <math.h>
-#include <stdio.h>
 #include "belvetia.h"
 
 /* BelveTia::FaceTemplateFormat: LATEST stands for the one version there is. */
@@ -56,13 +55,8 @@ static int extract(const BtFaceCoder *coder, const void *image, uint32_t width, 
     if (!pixels)
         return BT_STATUS_UNSUPPORTED_FORMAT;
     *quality = bt_template_make(tpl, BT_KIND_FACE, version(coder), faceId, pixels, width, height, width);
-    if (face) {
-        char header[32];
-        int n = snprintf(header, sizeof header, "P5\n%u %u\n255\n", width, height);
-        bt_blob_set(face, NULL, n + width * height);
-        memcpy(face->data, header, n);
-        memcpy((uint8_t *)face->data + n, pixels, (size_t)width * height);
-    }
+    if (face)
+        bt_pnm_set(face, pixels, width, height, 1);
     free(pixels);
     return BT_STATUS_SUCCESS;
 }

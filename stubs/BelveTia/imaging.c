@@ -5,7 +5,6 @@
  */
 #include "belvetia.h"
 #include <math.h>
-#include <stdio.h>
 
 /* BelveTia::Segmenter::ImageData and ImageDataArray (src/Native/BelveTia.ImageProcessing.cs). */
 typedef struct {
@@ -258,11 +257,7 @@ static int face_crop(const ImageProperties *in, bool adjust, bool deinterlace, F
         p[i] = (uint8_t)((p[i] - low) * 255 / (high - low));
 
     if (format == FORMAT_PNM) {
-        char header[48];
-        int n = snprintf(header, sizeof header, "P%c\n%u %u\n255\n", bpp == 1 ? '5' : '6', w, h);
-        bt_blob_set(out, NULL, n + length);
-        memcpy(out->data, header, n);
-        memcpy((uint8_t *)out->data + n, p, length);
+        bt_pnm_set(out, p, w, h, bpp);
         bt_blob_free(&pixels);
     } else {
         *out = pixels;

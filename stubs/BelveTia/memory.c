@@ -1,6 +1,7 @@
 /*
  * Stand-in for the native SDK (see belvetia.h): memory of the native objects and BelveTia::Blob.
  */
+#include <stdio.h>
 #include "belvetia.h"
 
 /* operator new / operator delete(void*, size_t) of the module. */
@@ -30,6 +31,17 @@ char *bt_strdup(const char *text)
     char *copy = malloc(n);
     memcpy(copy, text ? text : "", n);
     return copy;
+}
+
+/* A binary PNM file of the pixels: PGM (P5) for one channel, PPM (P6) for three. */
+void bt_pnm_set(Blob *blob, const uint8_t *pixels, uint32_t width, uint32_t height, uint32_t channels)
+{
+    char header[48];
+    uint32_t length = width * height * channels;
+    int n = snprintf(header, sizeof header, "P%c\n%u %u\n255\n", channels == 1 ? '5' : '6', width, height);
+    bt_blob_set(blob, NULL, n + length);
+    memcpy(blob->data, header, n);
+    memcpy((uint8_t *)blob->data + n, pixels, length);
 }
 
 /* Blob(uint size), Blob(const Blob&), Blob(), ~Blob(), operator=, data(), length(), set(). */
