@@ -241,8 +241,7 @@ namespace Obbemex.BelveTia
                 double eyesDistance = 0;
                 int status = Module1.aja(this._coder, &template, &quality, &eyesDistance);
                 System.GC.KeepAlive(this);
-                if (status != 0)
-                    throw new MorphoKitException("The face template quality could not be read.", status);
+                Tools.Check(status, "The face template quality could not be read.");
                 return new FaceQuality(eyesDistance, quality);
             }
             finally
@@ -267,8 +266,7 @@ namespace Obbemex.BelveTia
                     status = Module1.aix(this._coder, pixels, (uint)width, (uint)height, (global::BelveTia.ColorSpace)colorSpace, resolutionDPI, faceId, &template, &quality);
                 }
                 System.GC.KeepAlive(this);
-                if (status != 0)
-                    throw new MorphoKitException("The face template could not be extracted.", status);
+                Tools.Check(status, "The face template could not be extracted.");
                 return new FaceExtractForMatchResult(Tools.Convert(&template), quality);
             }
             finally

@@ -24,23 +24,12 @@ namespace Obbemex.BelveTia
 			GC.KeepAlive(this);
 		}
 
-		/// <summary>
-		/// A failed native status becomes an exception carrying that status.
-		/// </summary>
-		private static void Check(int status, string message)
-		{
-			if (status != 0)
-			{
-				throw new MorphoKitException(message, status);
-			}
-		}
-
 		public virtual unsafe void Insert(Record record)
 		{
 			int status = Module1.ajg(_matcher, record._record);
 			GC.KeepAlive(this);
 			GC.KeepAlive(record);
-			Check(status, "The record could not be inserted.");
+			Tools.Check(status, "The record could not be inserted.");
 		}
 
 		public virtual unsafe void Delete(string recordId)
@@ -50,7 +39,7 @@ namespace Obbemex.BelveTia
 			{
 				int status = Module1.ajh(_matcher, (sbyte*)id.ToPointer());
 				GC.KeepAlive(this);
-				Check(status, "The record could not be deleted.");
+				Tools.Check(status, "The record could not be deleted.");
 			}
 			finally
 			{
@@ -86,7 +75,7 @@ namespace Obbemex.BelveTia
 		{
 			int status = Module1.aji(_matcher);
 			GC.KeepAlive(this);
-			Check(status, "The matcher could not be cleared.");
+			Tools.Check(status, "The matcher could not be cleared.");
 		}
 
 		public virtual unsafe int NumberOfRecords()
@@ -101,7 +90,7 @@ namespace Obbemex.BelveTia
 			a.cq ids;
 			int status = Module1.ajl(_matcher, &ids);
 			GC.KeepAlive(this);
-			Check(status, "The record ids could not be read.");
+			Tools.Check(status, "The record ids could not be read.");
 			byte[] names = Tools.Convert(&ids.ids);
 			Module1.amz(&ids.ids);
 			string[] result = new string[ids.count];
@@ -121,7 +110,7 @@ namespace Obbemex.BelveTia
 			int status = Module1.ajm(_matcher, record._record, &candidate);
 			GC.KeepAlive(this);
 			GC.KeepAlive(record);
-			Check(status, "The record could not be identified.");
+			Tools.Check(status, "The record could not be identified.");
 			return new Candidate(new string(candidate.id), candidate.score);
 		}
 
@@ -131,7 +120,7 @@ namespace Obbemex.BelveTia
 			int status = Module1.ajm(_matcher, record._record, &candidate);
 			GC.KeepAlive(this);
 			GC.KeepAlive(record);
-			Check(status, "The record could not be identified.");
+			Tools.Check(status, "The record could not be identified.");
 			return new Candidate2(new string(candidate.id), candidate.result);
 		}
 
@@ -144,7 +133,7 @@ namespace Obbemex.BelveTia
 			int status = Module1.ajn(_matcher, &blob, &candidate);
 			GC.KeepAlive(this);
 			Module1.amz(&blob);
-			Check(status, "The template could not be identified.");
+			Tools.Check(status, "The template could not be identified.");
 			return new Candidate(new string(candidate.id), candidate.score);
 		}
 
@@ -156,7 +145,7 @@ namespace Obbemex.BelveTia
 			int status = Module1.ajn(_matcher, &blob, &candidate);
 			GC.KeepAlive(this);
 			Module1.amz(&blob);
-			Check(status, "The template could not be identified.");
+			Tools.Check(status, "The template could not be identified.");
 			return new Candidate2(new string(candidate.id), candidate.result);
 		}
 
@@ -169,7 +158,7 @@ namespace Obbemex.BelveTia
 			int status = Module1.ajs(_matcher, &blob, &candidate);
 			GC.KeepAlive(this);
 			Module1.amz(&blob);
-			Check(status, "The iris template could not be identified.");
+			Tools.Check(status, "The iris template could not be identified.");
 			return new Candidate(new string(candidate.id), candidate.score);
 		}
 
@@ -181,7 +170,7 @@ namespace Obbemex.BelveTia
 			int status = Module1.ajs(_matcher, &blob, &candidate);
 			GC.KeepAlive(this);
 			Module1.amz(&blob);
-			Check(status, "The iris template could not be identified.");
+			Tools.Check(status, "The iris template could not be identified.");
 			return new Candidate2(new string(candidate.id), candidate.result);
 		}
 
@@ -193,7 +182,7 @@ namespace Obbemex.BelveTia
 			int status = Module1.ajt(_matcher, &blob, &candidate);
 			GC.KeepAlive(this);
 			Module1.amz(&blob);
-			Check(status, "The face template could not be identified.");
+			Tools.Check(status, "The face template could not be identified.");
 			return new Candidate2(new string(candidate.id), candidate.result);
 		}
 

@@ -103,12 +103,6 @@ namespace Obbemex.BelveTia
 			GC.KeepAlive(this);
 		}
 
-		private static void Check(int status, string message)
-		{
-			if (status != 0)
-				throw new MorphoKitException(message, status);
-		}
-
 		/// <summary>
 		/// Copies an out Blob and destroys it.
 		/// </summary>
@@ -144,7 +138,7 @@ namespace Obbemex.BelveTia
 				status = Module1.aof(this._imageProcessor, p, width, height, (global::BelveTia.ImageProcessor.IrisCropMode)mode, &cropped, &croppedWidth, &croppedHeight);
 			GC.KeepAlive(this);
 			byte[] buffer = Take(&cropped);
-			Check(status, "The iris crop failed.");
+			Tools.Check(status, "The iris crop failed.");
 			return new ImageData(buffer, croppedWidth, croppedHeight, 0f);
 		}
 
@@ -152,7 +146,7 @@ namespace Obbemex.BelveTia
 		{
 			int status = Module1.aog(this._imageProcessor);
 			GC.KeepAlive(this);
-			Check(status, "The face initialisation failed.");
+			Tools.Check(status, "The face initialisation failed.");
 		}
 
 		public virtual unsafe string GetICAOParameter(ICAOParameter param)
@@ -160,13 +154,13 @@ namespace Obbemex.BelveTia
 			// A first call without a buffer gives the length, terminating NUL included.
 			uint length = 0;
 			int status = Module1.aoh(this._imageProcessor, (global::BelveTia.ImageProcessor.ICAOParameter)param, null, &length);
-			Check(status, "The ICAO parameter could not be read.");
+			Tools.Check(status, "The ICAO parameter could not be read.");
 			sbyte[] buffer = new sbyte[length];
 			fixed (sbyte* p = buffer)
 			{
 				status = Module1.aoh(this._imageProcessor, (global::BelveTia.ImageProcessor.ICAOParameter)param, p, &length);
 				GC.KeepAlive(this);
-				Check(status, "The ICAO parameter could not be read.");
+				Tools.Check(status, "The ICAO parameter could not be read.");
 				return Marshal.PtrToStringAnsi((IntPtr)p);
 			}
 		}
@@ -178,7 +172,7 @@ namespace Obbemex.BelveTia
 			{
 				int status = Module1.aoi(this._imageProcessor, (global::BelveTia.ImageProcessor.ICAOParameter)param, (sbyte*)text.ToPointer());
 				GC.KeepAlive(this);
-				Check(status, "The ICAO parameter could not be set.");
+				Tools.Check(status, "The ICAO parameter could not be set.");
 			}
 			finally
 			{
@@ -206,7 +200,7 @@ namespace Obbemex.BelveTia
 			GC.KeepAlive(this);
 			Module1.tt(&native);
 			byte[] buffer = Take(&cropped);
-			Check(status, "The face crop failed.");
+			Tools.Check(status, "The face crop failed.");
 			return new FaceResult(buffer, new FaceSize(size.width, size.height), (FaceWarning)warning);
 		}
 
@@ -220,7 +214,7 @@ namespace Obbemex.BelveTia
 			GC.KeepAlive(this);
 			Module1.tt(&native);
 			byte[] buffer = Take(&cropped);
-			Check(status, "The face crop failed.");
+			Tools.Check(status, "The face crop failed.");
 			return buffer;
 		}
 
@@ -234,7 +228,7 @@ namespace Obbemex.BelveTia
 			Module1.tt(&native);
 			IImageProperties result = new ImageProperties(Tools.Convert(&cropped.image), cropped.width, cropped.height, (ColorSpace)cropped.colorSpace, cropped.resolution);
 			Module1.tt(&cropped);
-			Check(status, "The face crop failed.");
+			Tools.Check(status, "The face crop failed.");
 			return result;
 		}
 
@@ -246,7 +240,7 @@ namespace Obbemex.BelveTia
 			int status = Module1.aok(this._imageProcessor, &native, &quality);
 			GC.KeepAlive(this);
 			Module1.tt(&native);
-			Check(status, "The face quality could not be computed.");
+			Tools.Check(status, "The face quality could not be computed.");
 			return (ICAOQuality)quality;
 		}
 
@@ -255,12 +249,12 @@ namespace Obbemex.BelveTia
 			// A first call without an array gives the count.
 			uint count = 0;
 			int status = Module1.aol(this._imageProcessor, null, &count);
-			Check(status, "The ICAO criteria could not be read.");
+			Tools.Check(status, "The ICAO criteria could not be read.");
 			ICAOCriterion[] criteria = new ICAOCriterion[count];
 			fixed (ICAOCriterion* p = criteria)
 				status = Module1.aol(this._imageProcessor, (global::BelveTia.ImageProcessor.ICAOCriterion*)p, &count);
 			GC.KeepAlive(this);
-			Check(status, "The ICAO criteria could not be read.");
+			Tools.Check(status, "The ICAO criteria could not be read.");
 			return criteria;
 		}
 
@@ -273,7 +267,7 @@ namespace Obbemex.BelveTia
 			int status = Module1.aom(this._imageProcessor, &native, &analysis);
 			GC.KeepAlive(this);
 			Module1.tt(&native);
-			Check(status, "The face analysis failed.");
+			Tools.Check(status, "The face analysis failed.");
 			Dictionary<ICAOCriterion, IICAOCriterionResult> results = new Dictionary<ICAOCriterion, IICAOCriterionResult>();
 			for (int i = 0; i < analysis.count; i++)
 				results[(ICAOCriterion)analysis.criterion[i]] = new ICAOCriterionResult(analysis.score[i], analysis.threshold[i], (ICAOCompliance)analysis.compliance[i]);

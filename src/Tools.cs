@@ -92,6 +92,17 @@ namespace Obbemex.BelveTia
         }
 
         /// <summary>
+        /// Throws a failed native status (non-zero) as an exception carrying that status.
+        /// </summary>
+        public static void Check(int status, string message)
+        {
+            if (status != 0)
+            {
+                throw new MorphoKitException(message, status);
+            }
+        }
+
+        /// <summary>
         /// Copies a native blob into a new managed array of the same length. A zero length gives an
         /// empty array and never reads the data pointer. The length is cast to int for the copy, so
         /// a blob longer than int.MaxValue does not fit.
