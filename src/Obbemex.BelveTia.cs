@@ -534,8 +534,7 @@ namespace Obbemex.BelveTia
                 Module1.aos(&device_event_handler->handler);
                 Module1.delete(device_event_handler, 16uL);
                 device_event_handler = null;
-                Module1.aoo(manager);
-                Module1.delete(manager, 8uL);
+                Module1.vp(manager, 1u);
                 _device = null;
             }
             GC.KeepAlive(this);
