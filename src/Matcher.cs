@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 
@@ -17,6 +18,12 @@ namespace Obbemex.BelveTia
 		/// </summary>
 		internal unsafe global::BelveTia.Matcher* _matcher;
 
+		/// <summary>
+		/// Iris and face templates of each inserted record, by record id: the native record cannot give them back.
+		/// </summary>
+		private Dictionary<string, List<IIrisTemplate>> _irisTemplates = new Dictionary<string, List<IIrisTemplate>>();
+		private Dictionary<string, List<IFaceTemplate>> _faceTemplates = new Dictionary<string, List<IFaceTemplate>>();
+
 		public unsafe Matcher()
 		{
 			global::BelveTia.Matcher* matcher = (global::BelveTia.Matcher*)Module1.@new(8uL);
@@ -30,6 +37,8 @@ namespace Obbemex.BelveTia
 			GC.KeepAlive(this);
 			GC.KeepAlive(record);
 			Tools.Check(status, "The record could not be inserted.");
+			_irisTemplates[record.Id] = new List<IIrisTemplate>(record._irisTemplates);
+			_faceTemplates[record.Id] = new List<IFaceTemplate>(record._faceTemplates);
 		}
 
 		public virtual unsafe void Delete(string recordId)
@@ -40,6 +49,8 @@ namespace Obbemex.BelveTia
 				int status = Module1.ajh(_matcher, (sbyte*)id.ToPointer());
 				GC.KeepAlive(this);
 				Tools.Check(status, "The record could not be deleted.");
+				_irisTemplates.Remove(recordId);
+				_faceTemplates.Remove(recordId);
 			}
 			finally
 			{
@@ -63,7 +74,10 @@ namespace Obbemex.BelveTia
 					Module1.delete((void*)record, 8uL);
 					return null;
 				}
-				return new Record(found);
+				Record result = new Record(found);
+				result._irisTemplates.AddRange(_irisTemplates[recordId]);
+				result._faceTemplates.AddRange(_faceTemplates[recordId]);
+				return result;
 			}
 			finally
 			{
@@ -76,6 +90,8 @@ namespace Obbemex.BelveTia
 			int status = Module1.aji(_matcher);
 			GC.KeepAlive(this);
 			Tools.Check(status, "The matcher could not be cleared.");
+			_irisTemplates.Clear();
+			_faceTemplates.Clear();
 		}
 
 		public virtual unsafe int NumberOfRecords()

@@ -19,8 +19,8 @@ namespace Obbemex.BelveTia
 		/// Owned native record; the matcher and the scanner read it directly.
 		/// </summary>
 		internal unsafe global::BelveTia.Record* _record;
-		private List<IIrisTemplate> _irisTemplates = new List<IIrisTemplate>();
-		private List<IFaceTemplate> _faceTemplates = new List<IFaceTemplate>();
+		internal List<IIrisTemplate> _irisTemplates = new List<IIrisTemplate>();
+		internal List<IFaceTemplate> _faceTemplates = new List<IFaceTemplate>();
 
 		public unsafe Record() : this(CreateNative(""))
 		{

@@ -51,6 +51,8 @@ namespace Obbemex.BelveTia.Tests
             using (var b = NewRecord("b", new byte[] { 2 }))
             {
                 b.PayLoad = new byte[] { 5 };
+                b.AddIrisTemplate(new IrisTemplate { Id = 3, Buffer = new byte[] { 6 } });
+                b.AddFaceTemplate(new FaceTemplate { Id = 4, Buffer = new byte[] { 7, 8 } });
                 matcher.Insert(a);
                 matcher.Insert(b);
 
@@ -60,6 +62,8 @@ namespace Obbemex.BelveTia.Tests
                 {
                     Assert.Equal("b", found.Id);
                     Assert.Equal(new byte[] { 5 }, found.PayLoad);
+                    Assert.Equal(new object[] { (byte)3, new byte[] { 6 } }, new object[] { found.GetIrisTemplate(0).Id, found.GetIrisTemplate(0).Buffer });
+                    Assert.Equal(new object[] { (byte)4, new byte[] { 7, 8 } }, new object[] { found.GetFaceTemplate(0).Id, found.GetFaceTemplate(0).Buffer });
                 }
 
                 matcher.Delete("a");
