@@ -168,6 +168,11 @@ namespace Obbemex.BelveTia
             System.GC.KeepAlive(this);
         }
 
+        ~FaceCoder()
+        {
+            this.Dispose(false);
+        }
+
         /// <summary>
         /// The native coder has no destructor: its 8 bytes are only deleted.
         /// </summary>

@@ -81,6 +81,33 @@ namespace Obbemex.BelveTia.Tests
             }
         }
 
+        class CountedCoder : FaceCoder
+        {
+            public static int Released;
+            protected override void Dispose(bool disposing)
+            {
+                if (!disposing)
+                    System.Threading.Interlocked.Increment(ref Released);
+                base.Dispose(disposing);
+            }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static void Abandon(int count)
+        {
+            for (int i = 0; i < count; i++)
+                new CountedCoder().ActivateImageExport(true);
+        }
+
+        [Fact]
+        public void AnUndisposedCoderIsReleasedWhenCollected()
+        {
+            Abandon(100);
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Assert.True(CountedCoder.Released > 0);
+        }
+
         [Fact]
         public void TemplateFormatIsSetAndReadBack()
         {
