@@ -106,7 +106,7 @@ namespace BelveTia
     }
 
     /// <summary>
-    /// 40 bytes with a Blob at offset 0 (Module1.2.cs steps through arrays of it 40 bytes at a time).
+    /// 40 bytes with a Blob at offset 0 (Module1.Helpers.cs steps through arrays of it 40 bytes at a time).
     /// </summary>
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 40)]
     public struct FingerImage

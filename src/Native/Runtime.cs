@@ -1,6 +1,6 @@
-// Types and Module1 members of the C++/CLI runtime that Module1.cs and Module1.2.cs name: the STL
-// instantiations of the old wrapper (std), the start-up machinery of the mixed-mode module and the
-// GCHandle holder slots. The job-level code calls none of the start-up members; they are declared
+// Types and Module1 members of the C++/CLI runtime that Module1.cs and Module1.Helpers.cs name:
+// the STL instantiations of the old wrapper (std), the start-up machinery of the mixed-mode module
+// and the GCHandle holder slots. The wrappers call none of the start-up members; they are declared
 // plainly so that their callers compile, as native functions of the module image like their
 // neighbours in Module1.cs.
 using System;
