@@ -465,7 +465,7 @@ namespace Obbemex.BelveTia
         /// <summary>
         /// Owned native manager pointer, released by __dtor.
         /// </summary>
-        private unsafe global::BelveTia.SlapAcquisitionManager* _device;
+        private unsafe global::BelveTia.SlapAcquisitionManager* _manager;
 
         /// <summary>
         /// Native handler through which device plug and unplug notifications reach
@@ -484,13 +484,13 @@ namespace Obbemex.BelveTia
         public unsafe SlapAcquisitionManager()
         {
             global::BelveTia.SlapAcquisitionManager* manager = (global::BelveTia.SlapAcquisitionManager*)Module1.@new(8uL);
-            _device = Module1.aon(manager);
+            _manager = Module1.aon(manager);
             UnmanagedSlapDeviceEventHandler* handler = (UnmanagedSlapDeviceEventHandler*)Module1.@new(16uL);
             Module1.aed(&handler->handler);
             handler->handler.onDeviceEvent = Marshal.GetFunctionPointerForDelegate(s_onDeviceEvent).ToPointer();
             Module1.xl(Module1.xn(&handler->owner), this);
             device_event_handler = handler;
-            Module1.aor(_device, &handler->handler);
+            Module1.aor(_manager, &handler->handler);
             GC.KeepAlive(this);
         }
 
@@ -505,12 +505,12 @@ namespace Obbemex.BelveTia
         /// </summary>
         public virtual unsafe ISlapAcquisitionDeviceInfo[] EnumerateDevices()
         {
-            int count = Module1.aop(_device);
+            int count = Module1.aop(_manager);
             global::BelveTia.SlapAcquisitionDeviceInfo[] infos = new global::BelveTia.SlapAcquisitionDeviceInfo[count];
             ISlapAcquisitionDeviceInfo[] result = new ISlapAcquisitionDeviceInfo[count];
             fixed (global::BelveTia.SlapAcquisitionDeviceInfo* info = infos)
             {
-                Module1.aoq(_device, info);
+                Module1.aoq(_manager, info);
                 for (int i = 0; i < count; i++)
                 {
                     result[i] = new SlapAcquisitionDeviceInfo(new string(info[i].deviceName), new string(info[i].serialNumber), new string(info[i].modelName));
@@ -526,7 +526,7 @@ namespace Obbemex.BelveTia
         /// </summary>
         private unsafe void __dtor()
         {
-            global::BelveTia.SlapAcquisitionManager* manager = _device;
+            global::BelveTia.SlapAcquisitionManager* manager = _manager;
             if (manager != null)
             {
                 Module1.aor(manager, null);
@@ -535,7 +535,7 @@ namespace Obbemex.BelveTia
                 Module1.delete(device_event_handler, 16uL);
                 device_event_handler = null;
                 Module1.vp(manager, 1u);
-                _device = null;
+                _manager = null;
             }
             GC.KeepAlive(this);
         }
