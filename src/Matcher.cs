@@ -71,7 +71,7 @@ namespace Obbemex.BelveTia
 				GC.KeepAlive(this);
 				if (found == null)
 				{
-					Module1.delete((void*)record, 8uL);
+					Module1.delete(record, 8uL);
 					return null;
 				}
 				Record result = new Record(found);
@@ -237,7 +237,7 @@ namespace Obbemex.BelveTia
 			if (matcher != null)
 			{
 				Module1.ajf(matcher);
-				Module1.delete((void*)matcher, 8uL);
+				Module1.delete(matcher, 8uL);
 				_matcher = null;
 			}
 			GC.KeepAlive(this);

@@ -87,9 +87,9 @@ internal partial class Module1
         Module1.aoo(self);
         if ((flags & 1u) != 0u)
         {
-            Module1.delete((void*)self, 8uL);
+            Module1.delete(self, 8uL);
         }
-		return (void*)self;
+		return self;
     }
 
     /// <summary>
@@ -101,9 +101,9 @@ internal partial class Module1
         Module1.akl(self);
         if ((flags & 1u) != 0u)
         {
-            Module1.delete((void*)self, 8uL);
+            Module1.delete(self, 8uL);
         }
-		return (void*)self;
+		return self;
     }
 
     internal unsafe static BelveTia.BioImage* wp(BelveTia.BioImage* self)
@@ -453,9 +453,9 @@ internal partial class Module1
         Module1.amz((BelveTia.Blob*)self);
         if ((flags & 1u) != 0u)
         {
-            Module1.delete((void*)self, 40uL);
+            Module1.delete(self, 40uL);
         }
-		return (void*)self;
+		return self;
     }
 
     internal unsafe static sbyte** aan(sbyte** _Arg)

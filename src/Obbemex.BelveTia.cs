@@ -88,7 +88,7 @@ namespace Obbemex.BelveTia
                 // Shutdown must precede the delete so the native device stops before its memory is
                 // released.
                 Module1.aou(dev);
-                Module1.delete((void*)dev, 8ul);
+                Module1.delete(dev, 8ul);
                 _device = null;
             }
             // Keeps this wrapper reachable until the native teardown has returned, so the

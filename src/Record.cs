@@ -193,7 +193,7 @@ namespace Obbemex.BelveTia
 			global::BelveTia.Record* old = _record;
 			_record = CreateNative(Id);
 			Module1.amg(old);
-			Module1.delete((void*)old, 8uL);
+			Module1.delete(old, 8uL);
 			_irisTemplates.Clear();
 			_faceTemplates.Clear();
 			fingers.ForEach(AddTemplate);
@@ -208,7 +208,7 @@ namespace Obbemex.BelveTia
 			if (record != null)
 			{
 				Module1.amg(record);
-				Module1.delete((void*)record, 8uL);
+				Module1.delete(record, 8uL);
 				_record = null;
 			}
 			GC.KeepAlive(this);

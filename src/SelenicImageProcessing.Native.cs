@@ -222,7 +222,7 @@ namespace Obbemex.BelveTia
 		{
 			global::BelveTia.ImageProperties native, cropped;
 			Load(&native, image);
-			Module1.amy((global::BelveTia.Blob*)&cropped);
+			Module1.amy(&cropped.image);
 			int status = Module1.aoj(this._imageProcessor, &native, ajust_brightness_contrast, deinterlace, &cropped);
 			GC.KeepAlive(this);
 			Module1.tt(&native);
