@@ -518,8 +518,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool __scrt_is_safe_for_managed_code()
     {
-        uint r_ui_Reason = __scrt_native_dllmain_reason;
-        switch (r_ui_Reason)
+        switch (__scrt_native_dllmain_reason)
         {
             case 0u:
             case 1u:
@@ -676,9 +675,8 @@ internal partial class Module1
                 acm();
             }
         }
-        catch (Exception Ex)
+        catch (Exception firstHandlerException)
         {
-            Exception firstHandlerException = Ex;
             abk(innerException, firstHandlerException);
         }
         catch
@@ -725,9 +723,8 @@ internal partial class Module1
             }
             acj(self);
         }
-        catch (Exception Ex)
+        catch (Exception primaryException)
         {
-            Exception primaryException = Ex;
             if (r_bool_PrimaryInitialized)
             {
                 aco(self, primaryException);
@@ -880,11 +877,10 @@ internal partial class Module1
     [SecurityCritical]
     internal unsafe static int _initatexit_m()
     {
-        bool r_bool_HaveFiberLock = true;
         int result = 0;
         // 256 bytes holds 32 eight-byte entries, which is why the size is set to 32. Begin and end
         // start equal, so the list starts empty.
-        if (adg() == r_bool_HaveFiberLock)
+        if (adg())
         {
             IntPtr handlePointer = Marshal.AllocHGlobal(256);
             te = (delegate*<void>*)EncodePointer(handlePointer.ToPointer());
@@ -901,8 +897,7 @@ internal partial class Module1
     [SecurityCritical]
     internal unsafe static int _initatexit_app_domain()
     {
-        bool flag = true;
-        if (adg() == flag)
+        if (adg())
         {
             // Same 256-byte, 32-entry list as the module-level one. The pointers are stored
             // encoded and must be decoded before use.
@@ -917,8 +912,7 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static System.ModuleHandle adi()
     {
-        Type typeFromHandle = typeof(ThisModule);
-        return typeFromHandle.Module.ModuleHandle;
+        return typeof(ThisModule).Module.ModuleHandle;
     }
 
     /// <summary>
