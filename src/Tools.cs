@@ -52,9 +52,7 @@ namespace Obbemex.BelveTia
                     // callers cannot tell these causes apart by error code.
                     return new MorphoKitException("The acquisition failed due to an internal error.", (int)global::BelveTia.AcquisitionStatus.AcqFailed);
                 case (int)global::BelveTia.AcquisitionStatus.SyFingerInPlaceAtStart:
-                    // This case returns the literal code -30 instead of a status value, unlike the
-                    // cases around it.
-                    return new MorphoKitException("Acquisition had been aborted by device because fingers were detected in the first frame of capture. Fingers must be removed.", -30);
+                    return new MorphoKitException("Acquisition had been aborted by device because fingers were detected in the first frame of capture. Fingers must be removed.", (int)global::BelveTia.AcquisitionStatus.SyFingerInPlaceAtStart);
                 case (int)global::BelveTia.AcquisitionStatus.SyDeviceElectricalGlitch:
                     return new MorphoKitException("Electrical issue: please verify electrical environment and the ground connection of devices.", (int)global::BelveTia.AcquisitionStatus.SyDeviceElectricalGlitch);
                 case (int)global::BelveTia.AcquisitionStatus.SyFingerTooFast:
