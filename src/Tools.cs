@@ -127,12 +127,11 @@ namespace Obbemex.BelveTia
         }
 
         /// <summary>
-        /// Returns the same array as Convert; the byte[] cast always succeeds, so this never
-        /// returns null for a valid blob.
+        /// Returns the same array as Convert.
         /// </summary>
         public unsafe static byte[] ConvertObject(global::BelveTia.Blob* blob)
         {
-            return Obbemex.BelveTia.Tools.Convert(blob) as byte[];
+            return Obbemex.BelveTia.Tools.Convert(blob);
         }
 
     }
