@@ -207,13 +207,13 @@ static int32_t to_candidate(void *self, int status, Candidate *c)
     return status;
 }
 
-BT_EXPORT int32_t ajm_1(void *self, void *record, Candidate2 *c) { bool m = false; return to_candidate2(identify_record(self, record, c->id, &m), &m, c); }
-BT_EXPORT int32_t ajm_2(void *self, void *record, Candidate *c) { bool m = false; return to_candidate(self, identify_record(self, record, c->id, &m), c); }
-BT_EXPORT int32_t ajn_1(void *self, const Blob *t, Candidate2 *c) { bool m = false; return to_candidate2(identify(self, BT_KIND_FINGER, t, 1, c->id, &m), &m, c); }
-BT_EXPORT int32_t ajn_2(void *self, const Blob *t, Candidate *c) { bool m = false; return to_candidate(self, identify(self, BT_KIND_FINGER, t, 1, c->id, &m), c); }
-BT_EXPORT int32_t ajs_1(void *self, const Blob *t, Candidate2 *c) { bool m = false; return to_candidate2(identify(self, BT_KIND_IRIS, t, 1, c->id, &m), &m, c); }
-BT_EXPORT int32_t ajs_2(void *self, const Blob *t, Candidate *c) { bool m = false; return to_candidate(self, identify(self, BT_KIND_IRIS, t, 1, c->id, &m), c); }
-BT_EXPORT int32_t ajt(void *self, const Blob *t, Candidate2 *c) { bool m = false; return to_candidate2(identify(self, BT_KIND_FACE, t, 1, c->id, &m), &m, c); }
+BT_EXPORT int32_t ajm_1(void *self, void *record, Candidate2 *c) { bool match = false; return to_candidate2(identify_record(self, record, c->id, &match), &match, c); }
+BT_EXPORT int32_t ajm_2(void *self, void *record, Candidate *c) { bool match = false; return to_candidate(self, identify_record(self, record, c->id, &match), c); }
+BT_EXPORT int32_t ajn_1(void *self, const Blob *t, Candidate2 *c) { bool match = false; return to_candidate2(identify(self, BT_KIND_FINGER, t, 1, c->id, &match), &match, c); }
+BT_EXPORT int32_t ajn_2(void *self, const Blob *t, Candidate *c) { bool match = false; return to_candidate(self, identify(self, BT_KIND_FINGER, t, 1, c->id, &match), c); }
+BT_EXPORT int32_t ajs_1(void *self, const Blob *t, Candidate2 *c) { bool match = false; return to_candidate2(identify(self, BT_KIND_IRIS, t, 1, c->id, &match), &match, c); }
+BT_EXPORT int32_t ajs_2(void *self, const Blob *t, Candidate *c) { bool match = false; return to_candidate(self, identify(self, BT_KIND_IRIS, t, 1, c->id, &match), c); }
+BT_EXPORT int32_t ajt(void *self, const Blob *t, Candidate2 *c) { bool match = false; return to_candidate2(identify(self, BT_KIND_FACE, t, 1, c->id, &match), &match, c); }
 
 BT_EXPORT int32_t ajo(void *self) { return BT_STATE(BtMatcher, self)->last_score; }
 BT_EXPORT int32_t ajp(void *self) { return BT_STATE(BtMatcher, self)->last_rate; }
