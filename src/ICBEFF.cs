@@ -35,10 +35,6 @@ namespace Obbemex.BelveTia
         bool QualityIsSet { [return: MarshalAs(UnmanagedType.U1)] get; }
         Quality Quality { get; set; }
 
-	    /// <summary>
-	    /// Tabs here differ from the spaces used in the rest of the file but do not change the
-	    /// contract.
-	    /// </summary>
 	    byte[] BiometricDataBlock { get; set; }
 
         /// <summary>
