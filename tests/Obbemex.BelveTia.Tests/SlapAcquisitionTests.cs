@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text;
 using Obbemex.BelveTia;
 using Xunit;
+using AcquisitionStatus = BelveTia.AcquisitionStatus;
 
 namespace Obbemex.BelveTia.Tests
 {
@@ -210,7 +211,7 @@ namespace Obbemex.BelveTia.Tests
             var slap = Slap("a.pgm", 1);
             using (var device = Open())
             {
-                Assert.Equal(-9, device.CancelAcquisition());   // nothing to cancel
+                Assert.Equal((int)AcquisitionStatus.SyCancelRequestFailed, device.CancelAcquisition());   // nothing to cancel
                 Error(() => device.GetLastAcquiredRawImage());
                 int n = 2;
                 for (int i = 0; i < 4; i++)
@@ -219,13 +220,13 @@ namespace Obbemex.BelveTia.Tests
                     device.Acquire(ref n);
                 }
                 Assert.True(device.IsDeviceDirty());
-                Assert.Equal(0, device.CalibrateDevice(false));
+                Assert.Equal((int)AcquisitionStatus.SySuccess, device.CalibrateDevice(false));
                 Assert.False(device.IsDeviceDirty());
 
                 var raw = device.GetLastAcquiredRawImage();
                 Assert.Equal(slap, raw.Data);
                 Assert.Equal(W, raw.Dimensions.Width);
-                Assert.Equal(0, device.ResetDevice());
+                Assert.Equal((int)AcquisitionStatus.SySuccess, device.ResetDevice());
                 Error(() => device.GetLastAcquiredRawImage());
 
                 Assert.True(device.IsPalmCaptureSupported());
@@ -250,12 +251,12 @@ namespace Obbemex.BelveTia.Tests
                 device.setFakeFingerMode(FFDMode.LOW);
                 device.setFakeFingerMode(new byte[] { 3 });
                 Assert.Equal(FFDMode.LOW, device.getFakeFingerMode());
-                Assert.Equal(-1, device.UpdateEnrollmentParameters(Four, new FingerStatus[4], 4));
-                Assert.Equal(-1, device.AcceptEnrolment());
-                Assert.Equal(-1, Error(() => device.AuthenticateLive(5000, record)));
-                Assert.Equal(-1, Error(() => device.IdentifyLive(5000, matcher)));
-                Assert.Equal(-1, Error(() => device.IdentifyLiveAndBarcode(5000, matcher)));
-                Assert.Equal(-1, Error(() => device.AcquireDocument()));
+                Assert.Equal((int)AcquisitionStatus.Unknown, device.UpdateEnrollmentParameters(Four, new FingerStatus[4], 4));
+                Assert.Equal((int)AcquisitionStatus.Unknown, device.AcceptEnrolment());
+                Assert.Equal((int)AcquisitionStatus.Unknown, Error(() => device.AuthenticateLive(5000, record)));
+                Assert.Equal((int)AcquisitionStatus.Unknown, Error(() => device.IdentifyLive(5000, matcher)));
+                Assert.Equal((int)AcquisitionStatus.Unknown, Error(() => device.IdentifyLiveAndBarcode(5000, matcher)));
+                Assert.Equal((int)AcquisitionStatus.Unknown, Error(() => device.AcquireDocument()));
             }
         }
 
@@ -265,9 +266,9 @@ namespace Obbemex.BelveTia.Tests
             using (var device = Open())
             {
                 int n = 4;
-                Assert.Equal(-19, Error(() => device.Acquire(ref n, Four)));   // empty folder
+                Assert.Equal((int)AcquisitionStatus.SyTimeOut, Error(() => device.Acquire(ref n, Four)));   // empty folder
                 Environment.SetEnvironmentVariable(Variable, null);
-                Assert.Equal(-19, Error(() => device.Enroll(EnrollQualityMode.STANDARD_QUALITY, Four, 4)));
+                Assert.Equal((int)AcquisitionStatus.SyTimeOut, Error(() => device.Enroll(EnrollQualityMode.STANDARD_QUALITY, Four, 4)));
             }
         }
 
@@ -280,8 +281,8 @@ namespace Obbemex.BelveTia.Tests
                 int cancel = 1;
                 device.LiveImageEvent += (buffer, w, h, res) => cancel = device.CancelAcquisition();
                 int n = 4;
-                Assert.Equal(-26, Error(() => device.Acquire(ref n, Four)));
-                Assert.Equal(0, cancel);
+                Assert.Equal((int)AcquisitionStatus.SyCancelled, Error(() => device.Acquire(ref n, Four)));
+                Assert.Equal((int)AcquisitionStatus.SySuccess, cancel);
                 Error(() => device.GetLastAcquiredRawImage());   // the cancelled slap was not kept
             }
         }
@@ -292,7 +293,7 @@ namespace Obbemex.BelveTia.Tests
             Slap("flat.pgm", 0);
             using (var device = Open())
             {
-                Assert.Equal(-7, device.ForceEnroll());   // no enrolment running
+                Assert.Equal((int)AcquisitionStatus.SyUnavailableAction, device.ForceEnroll());   // no enrolment running
                 Error(() => device.Enroll(EnrollQualityMode.ENROLLMENT_QUALITY, Four, 4));
                 Assert.All(device.Enroll(EnrollQualityMode.STANDARD_QUALITY, Four, 4), i => Assert.True(i.Finger_Low_Quality));
 
@@ -314,14 +315,14 @@ namespace Obbemex.BelveTia.Tests
             using (var device = Open())
             {
                 int none = 0, eleven = 11;
-                Assert.Equal(-2, Error(() => device.Acquire(ref none)));
-                Assert.Equal(-2, Error(() => device.Acquire(ref eleven)));
-                Assert.Equal(-2, Error(() => device.Enroll(EnrollQualityMode.STANDARD_QUALITY, new[] { (FingerPosition)11 }, 1)));
-                Assert.Equal(-2, Error(() => device.Connect("", 2704)));
+                Assert.Equal((int)AcquisitionStatus.AcqFailed, Error(() => device.Acquire(ref none)));
+                Assert.Equal((int)AcquisitionStatus.AcqFailed, Error(() => device.Acquire(ref eleven)));
+                Assert.Equal((int)AcquisitionStatus.AcqFailed, Error(() => device.Enroll(EnrollQualityMode.STANDARD_QUALITY, new[] { (FingerPosition)11 }, 1)));
+                Assert.Equal((int)AcquisitionStatus.AcqFailed, Error(() => device.Connect("", 2704)));
                 int nested = 0;
                 device.ImageEvent += (images, n) => nested = Error(() => device.Enroll(EnrollQualityMode.STANDARD_QUALITY, Four, 4));
                 device.Enroll(EnrollQualityMode.STANDARD_QUALITY, Four, 4);
-                Assert.Equal(-2, nested);   // one enrolment at a time
+                Assert.Equal((int)AcquisitionStatus.AcqFailed, nested);   // one enrolment at a time
             }
         }
     }
